@@ -1,0 +1,14 @@
+namespace PokerHands
+{
+    /// <summary>
+    /// Unknown is first, so an unset log type is Unknown.
+    /// </summary>
+    public enum LogType
+    {
+        Unknown,
+        Ring,
+        Tournament,
+        Badugi,
+        FiveCardDraw
+    }
+}
