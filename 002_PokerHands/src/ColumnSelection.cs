@@ -17,25 +17,6 @@ namespace PokerHands
         
         // An unmodified data source that includes all available columns in appropriate order.
         private string _selectquery;
-        private static Dictionary<string, Column> _ringGamesSessions;
-        private static Dictionary<string, Column> _ringGamesStartingHands;
-        private static Dictionary<string, Column> _Hands;
-        private static Dictionary<string, Column> _ringGamesPositions;
-        private static Dictionary<string, Column> _ringGamesSummary;
-        private static Dictionary<string, Column> _TTournaments;
-        private static Dictionary<string, Column> _THands;
-        private static Dictionary<string, Column> _TSummary;
-        private static Dictionary<string, Column> _FCDSummaryAvailableColumns;
-        private static Dictionary<string, Column> _FCDSessionsAvailableColumns;
-        private static Dictionary<string, Column> _FCDHandsAvailableColumns;
-        private static Dictionary<string, Column> _FCDStartingHandsAvailableColumns;
-        private static Dictionary<string, Column> _FCDPositionsAvailableColumns;
-        private static Dictionary<string, Column> _BadugiSummaryAvailableColumns;
-        private static Dictionary<string, Column> _BadugiSessionsAvailableColumns;
-        private static Dictionary<string, Column> _BadugiHandsAvailableColumns;
-        private static Dictionary<string, Column> _TDSummaryAvailableColumns;
-        private static Dictionary<string, Column> _TDSessionsAvailableColumns;
-        private static Dictionary<string, Column> _TDHandsAvailableColumns;
 
         
         /* A few extra utility methods */

@@ -12,7 +12,7 @@ namespace PokerHands
             {
                 // The connection string always targets template1; the chosen database is passed
                 // separately as dbPath, and an empty Path leaves it null.
-                string str = @"Server={0};Port={1};Userid={2};Password={3};Database=template1;Protocol=3;SSL=false; Pooling=true;MinPoolSize=1;MaxPoolSize=20;Encoding=UNICODE;Timeout=15;SslMode=Disable;Preload Reader=true";
+                string str = @"Server={0};Port={1};Userid={2};Password={3};Database=template1;Pooling=true;MinPoolSize=1;MaxPoolSize=20;Timeout=15;SslMode=Disable";
                 str = String.Format(str, config.PostgreSQLAddress, config.PostgreSQLPort, config.PostgreSQLUser, config.PostgreSQLPwd);
                 string dbPath = null;
                 if (!String.IsNullOrEmpty(i.Path))

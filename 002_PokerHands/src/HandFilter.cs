@@ -226,7 +226,7 @@ namespace PokerHands
             }
         }
 
-        public DbDataReader executeFilteredQuery(SQLCompactDB db, int player_id) {
+        public DbDataReader executeFilteredQuery(IDbConnection db, int player_id) {
             // Passes an empty string as the middle argument to the three-argument overload.
             return executeFilteredQuery(db, "", player_id);
         }

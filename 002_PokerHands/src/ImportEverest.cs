@@ -149,7 +149,7 @@ namespace PokerHands
 
                         // Only the opening HAND element starts a hand; a HAND element seen while a
                         // hand is open ends it instead.
-                        if(xml.Name == "HAND" && xml.XMLNodeType == System.Xml.XmlNodeType.None)
+                        if(xml.Name == "HAND" && xml.XMLNodeType == XmlNodeType.Opening)
                         {
                             t = double.Parse(xml.Attributes["time"]);
                             // The time attribute is seconds since the Unix epoch, so 1700000000

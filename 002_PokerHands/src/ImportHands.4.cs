@@ -590,8 +590,8 @@ namespace PokerHands
 
             DbParameter psession_start = MainDatabaseConnection.CreateParameter("@psession_start", DbType.DateTime, DateTime.Now);
             cmdUpdateBadugiSessionTimingsStart.Parameters.Add(psession_start);
-            DbParameter psession_id = MainDatabaseConnection.CreateParameter("@psession_id", DbType.Int32, 0);
-            cmdUpdateBadugiSessionTimingsStart.Parameters.Add(psession_id);
+            DbParameter psession_id1 = MainDatabaseConnection.CreateParameter("@psession_id", DbType.Int32, 0);
+            cmdUpdateBadugiSessionTimingsStart.Parameters.Add(psession_id1);
             DbParameter psession_length = MainDatabaseConnection.CreateParameter("@psession_length", DbType.Int32, 0);
             cmdUpdateBadugiSessionTimingsStart.Parameters.Add(psession_length);
 

@@ -1,12 +1,7 @@
 using System;
-using TournamentNameSpace;
-using SerializeClass;
-using Tournament;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
-using zlib;
-using ZedTester2;
 
 namespace PokerHands
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
-using Raccoon.OSLIB;
-using Raccoon.Gfxlib;
 using PokerHands.Properties;
 
 

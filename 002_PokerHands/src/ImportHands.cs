@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Poker;
 using System.Data.Common;
 
 namespace PokerHands

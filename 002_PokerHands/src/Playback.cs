@@ -75,7 +75,7 @@ namespace PokerHands
             {
                 return "";
             }
-            if (handType == HandType.RingGame)
+            if (handType == HandType.Ring)
             {
                 query = "SELECT v.hand_log FROM hands_verbose v WHERE v.hand_id=" + handId.ToString(CultureInfo.InvariantCulture);
             }
@@ -121,7 +121,7 @@ namespace PokerHands
             }
         }
 
-        public void initHand(SQLCompactDB db, string hand_id, frmHandPlayback frm, Config config)
+        public void initHand(IDbConnection db, string hand_id, frmHandPlayback frm, Config config)
         {
         }
 
@@ -211,13 +211,13 @@ namespace PokerHands
             {
                 PlayerPanel.PlayerPanel player = (PlayerPanel.PlayerPanel)playerParent.Controls["playerPanel" + playercounter.ToString()];
                 if (FrmHandPlayback.HandInformation.gameType == GameType.HoldEm)
-                    player.ChangeGameType(PlayerPanel.GameType.HOLDEM);
+                    player.ChangeGameType(PlayerPanel.GameType.Holdem);
                 else if (FrmHandPlayback.HandInformation.gameType == GameType.FiveCardDraw)
-                    player.ChangeGameType(PlayerPanel.GameType.FIVECARDDRAW);
+                    player.ChangeGameType(PlayerPanel.GameType.FiveCardDraw);
                 else if (FrmHandPlayback.HandInformation.gameType == GameType.Badugi)
-                    player.ChangeGameType(PlayerPanel.GameType.BADUGI);
+                    player.ChangeGameType(PlayerPanel.GameType.Badugi);
                 else if (FrmHandPlayback.HandInformation.gameType == GameType.DeuceToSevenTripleDraw)
-                    player.ChangeGameType(PlayerPanel.GameType.DEUCETOSEVENTRIPLE);
+                    player.ChangeGameType(PlayerPanel.GameType.DeuceToSevenTripleDraw);
 
                 ((Label)playerParent.Controls["lblBet" + playercounter.ToString()]).Text = "";
                 player.Size = new Size(player.Width, player.Height);

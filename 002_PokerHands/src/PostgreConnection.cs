@@ -152,7 +152,7 @@ namespace PokerHands
 			{
 				conn.Close();
 				// Clears the pool so the physical connection is really released.
-				conn.ClearPool();
+				NpgsqlConnection.ClearPool(conn);
 				conn.Dispose();
 				_isopen = false;
 				return true;

@@ -1267,7 +1267,7 @@ namespace PokerHands
         {
             dgvSummary.Rows.Clear();
             dgvSummary.Columns.Clear();
-            if (handType == HandType.HoldemRing || handType == HandType.Tourney)//Holdem
+            if (handType == HandType.Ring || handType == HandType.Tourney)//Holdem
             {
 
                 dgvSummary.Columns.Add(NewColumn("player_id"));
@@ -1362,7 +1362,7 @@ namespace PokerHands
             DbDataReader dr;
             switch (handType)
             {
-                case HandType.HoldemRing:
+                case HandType.Ring:
                     #region query
                     query = @"SELECT hp.player_id, hp.seat, hp.position, hp.hole1, hp.hole2, hp.bb, hp.sb, hp.db, hp.hero, pl.player_name, hp.netwon, h.platform_id, hps.rfi, " +
                             @" hps.pfr,  hps.cpfr, hps.ccpf, hps.vpip, hp.actions_pf, hp.actions_f, hp.actions_t, hp.actions_r,t.table_name, l.lmt_name, l.lmt_bb, l.lmt_bbet

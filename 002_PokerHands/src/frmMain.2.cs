@@ -8,7 +8,6 @@ using System.Data.Common;
 using ZedGraph;
 
 using PlayerPanel;
-using HM2javaLayout;
 using PokerHandEval;
 
 namespace PokerHands

@@ -1,4 +1,3 @@
-using PokerHands.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

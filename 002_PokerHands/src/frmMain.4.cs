@@ -192,9 +192,9 @@ namespace PokerHands
                 // With no matching rows Read returns false and the field access throws, so the
                 // catch shows the zero defaults; a null aggregate fails the cast the same way.
                 reader.Read();
-                lblTROI.Text =  ((decimal)reader["roi"]).ToString("0%", this._culture.NumberFormat);
+                lblTROI.Text =  ((decimal)reader["roi"]).ToString("0%", _culture.NumberFormat);
                 lblTROITCount.Text = "Based on "+(long)reader["t_count"]+" tournaments.";
-                lblTMoneyPerTourney.Text = ((decimal)reader["a_moneywon"]).ToString("0.00", this._culture.NumberFormat);
+                lblTMoneyPerTourney.Text = ((decimal)reader["a_moneywon"]).ToString("0.00", _culture.NumberFormat);
             }
             catch
             {
@@ -219,12 +219,12 @@ namespace PokerHands
             try
             {
                 reader.Read();
-                lblTBestWin.Text = "Best Win: " + ((decimal)reader["netwon_bb"]).ToString("0", this._culture.NumberFormat) + " bb with " + Tools.reverseHandValue((int)reader["hand_value"]);
+                lblTBestWin.Text = "Best Win: " + ((decimal)reader["netwon_bb"]).ToString("0", _culture.NumberFormat) + " bb with " + Tools.reverseHandValue((int)reader["hand_value"]);
                 lblTBestWinID.Text = "Hand #" + (string)reader["external_id"];
                 // The tag holds the internal hand id for opening the hand, and is 0 when there is
                 // no hand.
                 lblTBestWinID.Tag = (int)reader["hand_id"];
-                lblTBestWinDate.Text = "Date: " + ((DateTime)reader["timestamp"]).ToString(this._culture.DateTimeFormat);
+                lblTBestWinDate.Text = "Date: " + ((DateTime)reader["timestamp"]).ToString(_culture.DateTimeFormat);
                 lblTBestWinInfo.Text = @"In a """ + (string)reader["t_name"] + @""" tourney.";
             }
             catch
@@ -251,10 +251,10 @@ namespace PokerHands
             try
             {
                 reader.Read();
-                lblTWorstBeat.Text = "Worst Beat: " + ((decimal)reader["netwon_bb"]).ToString("0", this._culture.NumberFormat) + " bb with " + Tools.reverseHandValue((int)reader["hand_value"]);
+                lblTWorstBeat.Text = "Worst Beat: " + ((decimal)reader["netwon_bb"]).ToString("0", _culture.NumberFormat) + " bb with " + Tools.reverseHandValue((int)reader["hand_value"]);
                 lblTWorstBeatID.Text = "Hand #" + (string)reader["external_id"];
                 lblTWorstBeatID.Tag = (int)reader["hand_id"];
-                lblTWorstBeatDate.Text = "Date: " + ((DateTime)reader["timestamp"]).ToString(this._culture.DateTimeFormat);
+                lblTWorstBeatDate.Text = "Date: " + ((DateTime)reader["timestamp"]).ToString(_culture.DateTimeFormat);
                 lblTWorstBeatInfo.Text = "In a \"" + (string)reader["t_name"] + "\" tourney.";
             }
             catch
@@ -410,8 +410,8 @@ namespace PokerHands
             this.InitializeComponent();
 
             // The HUD timer is created in code and wired here rather than by the designer.
-            this.timerHud = new System.Windows.Forms.Timer();
-            this.timerHud.Tick += new System.EventHandler(this.timerHud_Tick_1);
+            timerHud = new System.Windows.Forms.Timer();
+            timerHud.Tick += new System.EventHandler(this.timerHud_Tick_1);
 
             // The application culture is fixed to en-US so number and date parsing and formatting
             // do not vary with the user's locale.
@@ -420,11 +420,11 @@ namespace PokerHands
             // threads rely on to update the form.
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            this._culture = new System.Globalization.CultureInfo("en-US");
-            this._config = new Config();
+            _culture = new System.Globalization.CultureInfo("en-US");
+            _config = new Config();
             this.Size = new Size(_config.windowSize);
 
-            if (this._config.windowMaximized)
+            if (_config.windowMaximized)
                 this.WindowState = FormWindowState.Maximized;
 
             this._threads = new List<ImportHands>();
@@ -614,7 +614,7 @@ namespace PokerHands
                 // The size is stored as a Point, matching the Size built from it at startup.
                 _config.windowSize = new Point(this.Size);
 
-                this._config.Save();
+                _config.Save();
             }
             catch (Exception ex)
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
-using PokerHands.Import;
 
 namespace PokerHands
 {

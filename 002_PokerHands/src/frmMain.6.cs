@@ -9,8 +9,6 @@ using System.Linq;
 
 using ZedGraph;
 
-using PokerHands.MainFilter;
-using GameEngineCS;
 
 namespace PokerHands
 {

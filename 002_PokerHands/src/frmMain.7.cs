@@ -1,5 +1,4 @@
 using Npgsql;
-using PokerTools;
 using System;
 using System.ComponentModel;
 using System.Threading;

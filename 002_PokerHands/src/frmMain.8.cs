@@ -33,7 +33,7 @@ namespace PokerHands
             // selection stays but the grid is not refilled. The key must exist in
             // ColumnSelections, or the indexer throws KeyNotFoundException. The other column
             // buttons follow the same steps with their own key and fill method.
-            this.ColumnSelections["RingGamesPositions"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["RingGamesPositions"].DGV));
+            this.ColumnSelections["RingGamesPositions"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["RingGamesPositions"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["RingGamesPositions"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -44,7 +44,7 @@ namespace PokerHands
 
         private void btnCashGamesPositionsStartingHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["RingGamesPositionsStartingHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["RingGamesPositionsStartingHands"].DGV));
+            this.ColumnSelections["RingGamesPositionsStartingHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["RingGamesPositionsStartingHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["RingGamesPositionsStartingHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -55,7 +55,7 @@ namespace PokerHands
 
         private void btnCashGamesPositionsHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["RingGamesPositionsHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["RingGamesPositionsHands"].DGV));
+            this.ColumnSelections["RingGamesPositionsHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["RingGamesPositionsHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["RingGamesPositionsHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -66,7 +66,7 @@ namespace PokerHands
 
         private void btnCashGamesHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["RingGamesHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["RingGamesHands"].DGV));
+            this.ColumnSelections["RingGamesHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["RingGamesHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["RingGamesHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -77,7 +77,7 @@ namespace PokerHands
 
         private void btnFCDHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["FCDHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["FCDHands"].DGV));
+            this.ColumnSelections["FCDHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["FCDHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["FCDHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -88,7 +88,7 @@ namespace PokerHands
 
         private void btnBadugiHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["BadugiHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["BadugiHands"].DGV));
+            this.ColumnSelections["BadugiHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["BadugiHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["BadugiHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -329,7 +329,7 @@ namespace PokerHands
 
         private void btnTDSummaryColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["TDSummary"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["TDSummary"].DGV));
+            this.ColumnSelections["TDSummary"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["TDSummary"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["TDSummary"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -384,14 +384,14 @@ namespace PokerHands
                 case "Rake":
 
                     // Pot and Rake use different flags from the money-won columns.
-                    this.formatMoneyCell(ref e, true, false);
+                    formatMoneyCell(ref e, true, false);
                     break;
 
                 case "Money Won ($)":
                 case "$/Hand":
                 case "$/100":
 
-                    this.formatMoneyCell(ref e, true, true);
+                    formatMoneyCell(ref e, true, true);
                     break;
 
                 case "Money Won (BB)":
@@ -403,7 +403,7 @@ namespace PokerHands
 
                     // The big-blind columns use the shorter overload, unlike the dollar columns
                     // above.
-                    this.formatMoneyCell(ref e, false);
+                    formatMoneyCell(ref e, false);
                     break;
 
 
@@ -486,7 +486,7 @@ namespace PokerHands
 
         private void btnTDSessionsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["TDSessions"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["TDSessions"].DGV));
+            this.ColumnSelections["TDSessions"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["TDSessions"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["TDSessions"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -497,7 +497,7 @@ namespace PokerHands
 
         private void btnTDSessionsHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["TDSessionsHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["TDSessionsHands"].DGV));
+            this.ColumnSelections["TDSessionsHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["TDSessionsHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["TDSessionsHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -508,7 +508,7 @@ namespace PokerHands
 
         private void btnTDHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["TDHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["TDHands"].DGV));
+            this.ColumnSelections["TDHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["TDHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["TDHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -596,7 +596,7 @@ namespace PokerHands
 
         private void btnFCDStartingHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["FCDStartingHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["FCDStartingHands"].DGV));
+            this.ColumnSelections["FCDStartingHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["FCDStartingHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["FCDStartingHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -607,7 +607,7 @@ namespace PokerHands
 
         private void btnFCDStartingHandsHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["FCDStartingHandsHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["FCDStartingHandsHands"].DGV));
+            this.ColumnSelections["FCDStartingHandsHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["FCDStartingHandsHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["FCDStartingHandsHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -618,7 +618,7 @@ namespace PokerHands
 
         private void btnFCDPositionsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["FCDPositions"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["FCDPositions"].DGV));
+            this.ColumnSelections["FCDPositions"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["FCDPositions"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["FCDPositions"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -629,7 +629,7 @@ namespace PokerHands
 
         private void btnFCDPositionsStartingHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["FCDPositionsStartingHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["FCDPositionsStartingHands"].DGV));
+            this.ColumnSelections["FCDPositionsStartingHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["FCDPositionsStartingHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["FCDPositionsStartingHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {
@@ -640,7 +640,7 @@ namespace PokerHands
 
         private void btnFCDPositionsHandsColumns_Click(object sender, EventArgs e)
         {
-            this.ColumnSelections["FCDPositionsHands"].SetSelection(this.ListSortedDataGridColumns(this.ColumnSelections["FCDPositionsHands"].DGV));
+            this.ColumnSelections["FCDPositionsHands"].SetSelection(ListSortedDataGridColumns(this.ColumnSelections["FCDPositionsHands"].DGV));
             FrmColSection section = new FrmColSection(this.ColumnSelections["FCDPositionsHands"]);
             if (section.ShowDialog() == DialogResult.OK)
             {

@@ -1,0 +1,6 @@
+namespace BadugiHandEval
+{
+    public class BadugiHand
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PokerHands
+{
+    public class HudStyle
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PokerHands
+{
+    public class RangeEditor : System.Drawing.Design.UITypeEditor
+    {
+    }
+}
