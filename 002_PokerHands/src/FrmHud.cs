@@ -59,12 +59,12 @@ namespace PokerHands
                     string activeStyle = (string)Hud.HudConfiguration["ActiveStyleBadugi"];
                     hs = HudStyle.BadugiStyles[activeStyle];
                 }
-                // Style transparency becomes form opacity, e.g. 0.25 gives an opacity of 0.75.
-                Opacity = 1 - hs._Transparency;
-                MenuStrip.BackColor = hs.BgColor;
+                // Style transparency becomes form opacity, e.g. 25 (percent) gives an opacity of 0.75.
+                Opacity = 1 - hs.Transparency / 100.0;
+                MenuStrip.BackColor = hs.BackgroundColor;
                 MenuStrip.ForeColor = hs.TextColor;
                 MenuStrip.AllowTransparency = true;
-                MenuStrip.Opacity = 1 - hs._Transparency;
+                MenuStrip.Opacity = 1 - hs.Transparency / 100.0;
                 // Only platform ids 1 and 2 create panels. For any other id, Panels stays empty
                 // and the next call tries again.
                 switch (hi.platform_id)

@@ -579,7 +579,7 @@ namespace PokerHands
                                 {
                                     if (h != hs)
                                     {
-                                        h.active = true;
+                                        h.Active = true;
                                         HudConfigurationCopy["ActiveStyle" + game] = h.Name;
                                     }
                                 }
@@ -590,8 +590,8 @@ namespace PokerHands
                             // Turning a theme on clears the flag on the others and records this
                             // theme's name as the game's active style.
                             foreach (HudStyle h in dict.Values)
-                                if (h != hs && h.active)
-                                    h.active = false;
+                                if (h != hs && h.Active)
+                                    h.Active = false;
                             HudConfigurationCopy["ActiveStyle" + game] = hs.Name;
                         }
                     }

@@ -21,6 +21,7 @@ namespace PokerHands
             CreateBadugiQueries();
             CreateTHoldEmQueries();
             CreateTripleDrawQueries();                      
+            PreloadLimitsAndTables();
         }
 
         #endregion
@@ -35,6 +36,9 @@ namespace PokerHands
                                                
         public static void PreloadLimitsAndTables()
         {                      
+            GetTables();
+            GetHoldemLimits();
+            GetHoldemTLimits();
         }
         
         

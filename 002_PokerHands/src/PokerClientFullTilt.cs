@@ -204,7 +204,7 @@ namespace PokerHands {
                         if (HS.BackgroundColor == System.Drawing.Color.Transparent) panel.BackColor = System.Drawing.Color.FromArgb(192, 192, 255);
                         else panel.BackColor = HS.BackgroundColor;
                         panel.Controls.Add(p);
-                        if (HS._Transparency != 0) panel.Opacity = 1 - HS._Transparency;
+                        if (HS.Transparency != 0) panel.Opacity = 1 - HS.Transparency / 100.0;
 
                         // Seat positions are fractions of the table window size; x 0.5 on an
                         // 800-pixel-wide window gives a left offset of 400.

@@ -810,7 +810,7 @@ namespace PokerHands
                 case "btnFCDStartingHandsExportData": dgv = dgvFCDStartingHands; break;
                 case "btnFCDStartingHandsHandsExportData": dgv = dgvFCDStartingHandsHands; break;
                 case "btnFCDPositionsExportData": dgv = dgvFCDPositions; break;
-                case "btnFCDPositionsStartingHandsHandsExportData": dgv = dgvFCDPositionsStartingHands; break;
+                case "btnFCDPositionsStartingHandsExportData": dgv = dgvFCDPositionsStartingHands; break;
                 case "btnFCDPositionsHandsExportData": dgv = dgvFCDPositionsHands; break;
 
                 case "btnBadugiSummaryPlayerNotesExportData": dgv = dgvBadugiSummaryPlayerNotes; break;
