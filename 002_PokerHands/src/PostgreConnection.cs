@@ -114,6 +114,7 @@ namespace PokerHands
                     _dbName = (string)r["database_name"];
                     _schemaVersion = (int)r["database_schema_version"];
                 }
+                r.Close();
                 cmd2.Dispose();
             }
             catch

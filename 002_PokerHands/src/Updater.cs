@@ -160,6 +160,7 @@ namespace PokerHands
                     cmd2.ExecuteNonQuery();
                     cmd2.Dispose();
                 }
+                r.Close();
                 // The version is only bumped after every row has been rewritten, so an interrupted
                 // run still reports version 5.
                 query = "UPDATE metadata SET database_schema_version=6";
