@@ -3,11 +3,13 @@
  * work over X11 (Xlib), because neither Windows nor user32 exists on this host (mono on Linux/X11).
  * The program's config maps "user32.dll" to this library (<dllmap dll="user32.dll" target="libuser32x11.so" />).
  *
- * HWND = X window id. Strings are UTF-8 char* (mono's default marshalling on Linux). Every answer comes from the X
- * server through a connection of this library's own (opened on $DISPLAY at the first call, used under a mutex, so
- * the HUD thread never touches mono's connection).
- * Top-level windows: _NET_CLIENT_LIST when a window manager publishes it, else the children of the root window (with
- * no window manager, as under a bare Xvfb, top-level windows are direct children of the root).
+ * Entry points (those the program declares): FindWindow, FindWindowEx, GetWindowText, GetWindowTextLength,
+ * GetWindowRect, IsIconic, IsZoomed, ShowWindow, SetWindowLong (GWL_HWNDPARENT only).
+ * HWND = X window id. Strings are UTF-8 char* (mono's marshalling on Linux, CharSet.Auto too). Every answer comes
+ * from the X server through a connection of this library's own (opened on $DISPLAY at the first call, used under a
+ * mutex, so the HUD thread never touches mono's connection).
+ * Top-level windows: _NET_CLIENT_LIST(_STACKING) when a window manager publishes it, else the children of the root
+ * window (with no window manager, as under a bare Xvfb, top-level windows are direct children of the root).
  */
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
