@@ -147,8 +147,8 @@ namespace PlayerPanel
 
             // Images load from StartupPath\decks\<Deck>\<card>.png. A missing file throws, and
             // Image.FromFile keeps the file open while the image lives.
-            picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardA + ".png");
-            picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardB + ".png");
+            picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardA + ".png");
+            picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardB + ".png");
 
             picCard4.Visible = true;
             picCard3.Visible = true;
@@ -167,10 +167,10 @@ namespace PlayerPanel
             card4 = cardC;
             card5 = cardD;
 
-            picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardA + ".png");
-            picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardB + ".png");
-            picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardC + ".png");
-            picCard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardD + ".png");
+            picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardA + ".png");
+            picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardB + ".png");
+            picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardC + ".png");
+            picCard5.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardD + ".png");
 
             picCard5.Visible = true;
             picCard4.Visible = true;
@@ -192,11 +192,11 @@ namespace PlayerPanel
             card5 = cardD;
             card6 = cardE;
 
-            picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardA + ".png");
-            picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardB + ".png");
-            picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardC + ".png");
-            picCard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardD + ".png");
-            picCard6.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + cardE + ".png");
+            picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardA + ".png");
+            picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardB + ".png");
+            picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardC + ".png");
+            picCard5.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardD + ".png");
+            picCard6.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + cardE + ".png");
 
             picCard6.Visible = true;
             picCard5.Visible = true;
@@ -222,23 +222,23 @@ namespace PlayerPanel
                 {
                     case 1:
                         card2 = card;
-                        picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 2 :
                         card3 = card;
-                        picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 3 :
                         card4 = card;
-                        picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 4:
                         card5 = card;
-                        picCard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard5.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 5 :
                         card6 = card;
-                        picCard6.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard6.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                 }
             }
@@ -254,19 +254,19 @@ namespace PlayerPanel
                 {
                     case 1:
                         card2 = card;
-                        picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 2:
                         card3 = card;
-                        picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 3:
                         card4 = card;
-                        picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                     case 4:
                         card5 = card;
-                        picCard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
+                        picCard5.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card + ".png");
                         break;
                 }
             }
@@ -289,8 +289,8 @@ namespace PlayerPanel
                     card4 = "back";
                     card3 = "back";
 
-                    picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
-                    picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
+                    picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
+                    picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
 
                     picCard4.Visible = true;
                     picCard3.Visible = true;
@@ -305,7 +305,7 @@ namespace PlayerPanel
 
                     // The back image is loaded once and the same Image object is shared by every
                     // slot.
-                    picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
+                    picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
                     picCard3.Image = picCard2.Image;
                     picCard4.Image = picCard2.Image;
                     picCard5.Image = picCard2.Image;
@@ -323,7 +323,7 @@ namespace PlayerPanel
                     card3 = "back";
                     card2 = "back";
 
-                    picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
+                    picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\back.png");
                     picCard3.Image = picCard2.Image;
                     picCard4.Image = picCard2.Image;
                     picCard5.Image = picCard2.Image;
@@ -1069,21 +1069,29 @@ namespace PlayerPanel
             // Only slots that are visible and hold a card name are reloaded. Hidden slots keep the
             // old deck's image until they are set again.
             if (!string.IsNullOrEmpty(card1) && picCard1.Visible)
-                picCard1.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card1 + ".png");
+                picCard1.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card1 + ".png");
             if (!string.IsNullOrEmpty(card2) && picCard2.Visible)
-                picCard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card2 + ".png");
+                picCard2.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card2 + ".png");
             if (!string.IsNullOrEmpty(card3) && picCard3.Visible)
-                picCard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card3 + ".png");
+                picCard3.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card3 + ".png");
             if (!string.IsNullOrEmpty(card4) && picCard4.Visible)
-                picCard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card4 + ".png");
+                picCard4.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card4 + ".png");
             if (!string.IsNullOrEmpty(card5) && picCard5.Visible)
-                picCard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card5 + ".png");
+                picCard5.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card5 + ".png");
             if (!string.IsNullOrEmpty(card6) && picCard6.Visible)
-                picCard6.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card6 + ".png");
+                picCard6.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card6 + ".png");
             if (!string.IsNullOrEmpty(card7) && picCard7.Visible)
-                picCard7.Image = Image.FromFile(Application.StartupPath + @"\decks\" + Deck + @"\" + card7 + ".png");
+                picCard7.Image = LoadImage(Application.StartupPath + @"\decks\" + Deck + @"\" + card7 + ".png");
         }
 
         #endregion
+
+        /// <summary>
+        /// Loads a card image; the paths are written with Windows separators, which are turned into this system's.
+        /// </summary>
+        private static Image LoadImage(string path)
+        {
+            return Image.FromFile(path.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+        }
     }
 }

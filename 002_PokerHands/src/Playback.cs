@@ -556,9 +556,9 @@ namespace PokerHands
                             boardcard1 = hand_community.Substring(0, 2);
                             boardcard2 = hand_community.Substring(3, 2);
                             boardcard3 = hand_community.Substring(6, 2);
-                            _frmHandPlayback.picCardBoard1.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + hand_community.Substring(0, 2) + ".png");
-                            _frmHandPlayback.picCardBoard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + hand_community.Substring(3, 2) + ".png");
-                            _frmHandPlayback.picCardBoard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + hand_community.Substring(6, 2) + ".png");
+                            _frmHandPlayback.picCardBoard1.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + hand_community.Substring(0, 2) + ".png");
+                            _frmHandPlayback.picCardBoard2.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + hand_community.Substring(3, 2) + ".png");
+                            _frmHandPlayback.picCardBoard3.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + hand_community.Substring(6, 2) + ".png");
                             _frmHandPlayback.picCardBoard1.Visible = true;
                             _frmHandPlayback.picCardBoard2.Visible = true;
                             _frmHandPlayback.picCardBoard3.Visible = true;
@@ -572,7 +572,7 @@ namespace PokerHands
                             // 25.
                             string card = currentAction.Substring(("*** TURN *** [Xx Xx Xx] [").Length, 2);
                             boardcard4 = card;
-                            _frmHandPlayback.picCardBoard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + card + ".png");
+                            _frmHandPlayback.picCardBoard4.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + card + ".png");
                             _frmHandPlayback.picCardBoard4.Visible = true;
                             return;
                         }
@@ -582,7 +582,7 @@ namespace PokerHands
                             // before it, so the river card begins at character 29.
                             string card = currentAction.Substring(("*** RIVER *** [Xx Xx Xx Xx] [").Length, 2);
                             boardcard5 = card;
-                            _frmHandPlayback.picCardBoard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + card + ".png");
+                            _frmHandPlayback.picCardBoard5.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + card + ".png");
                             _frmHandPlayback.picCardBoard5.Visible = true;
                             return;
                         }
@@ -1389,15 +1389,23 @@ namespace PokerHands
         public void NotifyDeckChange()
         {
             if (!String.IsNullOrEmpty(boardcard1) && _frmHandPlayback.picCardBoard1.Visible)
-                _frmHandPlayback.picCardBoard1.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard1 + ".png");
+                _frmHandPlayback.picCardBoard1.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard1 + ".png");
             if (!String.IsNullOrEmpty(boardcard2) && _frmHandPlayback.picCardBoard2.Visible)
-                _frmHandPlayback.picCardBoard2.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard2 + ".png");
+                _frmHandPlayback.picCardBoard2.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard2 + ".png");
             if (!String.IsNullOrEmpty(boardcard3) && _frmHandPlayback.picCardBoard3.Visible)
-                _frmHandPlayback.picCardBoard3.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard3 + ".png");
+                _frmHandPlayback.picCardBoard3.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard3 + ".png");
             if (!String.IsNullOrEmpty(boardcard4) && _frmHandPlayback.picCardBoard4.Visible)
-                _frmHandPlayback.picCardBoard4.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard4 + ".png");
+                _frmHandPlayback.picCardBoard4.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard4 + ".png");
             if (!String.IsNullOrEmpty(boardcard5) && _frmHandPlayback.picCardBoard5.Visible)
-                _frmHandPlayback.picCardBoard5.Image = Image.FromFile(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard5 + ".png");
+                _frmHandPlayback.picCardBoard5.Image = LoadImage(Application.StartupPath + @"\decks\" + frmMain.Configuration.Deck + @"\" + boardcard5 + ".png");
+        }
+
+        /// <summary>
+        /// Loads a card image; the paths are written with Windows separators, which are turned into this system's.
+        /// </summary>
+        private static Image LoadImage(string path)
+        {
+            return Image.FromFile(path.Replace('\\', System.IO.Path.DirectorySeparatorChar));
         }
     }
 }
