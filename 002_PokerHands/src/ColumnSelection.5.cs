@@ -13,7 +13,7 @@ namespace PokerHands
         /// query's first column as it comes (hand_id, session_id, hand_value, position, t_id...);
         /// every visible column gets the value for its header, worked out from the row. Ratios
         /// shown as "(%)" are fractions (0.25 for 25%), undefined ones float.NaN, cards are the
-        /// stored shorts, hands and platforms ints. The reader is left open for the caller.
+        /// stored shorts, hands and platforms ints. The reader is read to its end and closed.
         /// </summary>
         public void FillDGV(DbDataReader reader)
         {
@@ -44,6 +44,9 @@ namespace PokerHands
                 }
                 rows.Add(row);
             }
+            // Closed before the rows go in: adding them can select one, and the grid's
+            // SelectionChanged handler then queries the same connection.
+            reader.Close();
             DGV.Rows.AddRange(rows.ToArray());
         }
 
@@ -155,14 +158,14 @@ namespace PokerHands
                     if (v.ContainsKey("tr_moneywon")) return Get(v, "tr_moneywon");
                     if (v.ContainsKey("networth")) return Get(v, "networth");
                     return Get(v, "netwon");
-                case "Money Won (BB)": return v.ContainsKey("s_netwon") ? (object)(float)Num(v, "s_netwon_bbet") : PerLimit(v, "bbet");
-                case "Money Won (bb)": return v.ContainsKey("s_netwon") ? (object)(float)Num(v, "s_netwon_bb") : PerLimit(v, "bb");
+                case "Money Won (BB)": return v.ContainsKey("s_netwon") ? (object)(float)NetWonIn(v, "bbet") : PerLimit(v, "bbet");
+                case "Money Won (bb)": return v.ContainsKey("s_netwon") ? (object)(float)NetWonIn(v, "bb") : PerLimit(v, "bb");
                 case "$/Hand": return Ratio(Num(v, "s_netwon"), hands);
-                case "BB/Hand": return Ratio(Num(v, "s_netwon_bbet"), hands);
-                case "bb/Hand": return Ratio(Num(v, "s_netwon_bb"), hands);
+                case "BB/Hand": return Ratio(NetWonIn(v, "bbet"), hands);
+                case "bb/Hand": return Ratio(NetWonIn(v, "bb"), hands);
                 case "$/100": return Ratio(100 * Num(v, "s_netwon"), hands);
-                case "BB/100": return Ratio(100 * Num(v, "s_netwon_bbet"), hands);
-                case "bb/100": return Ratio(100 * Num(v, "s_netwon_bb"), hands);
+                case "BB/100": return Ratio(100 * NetWonIn(v, "bbet"), hands);
+                case "bb/100": return Ratio(100 * NetWonIn(v, "bb"), hands);
 
                 // Per-hand rates.
                 case "Win (%)": return Ratio(Num(v, "c_won"), hands);
@@ -294,6 +297,18 @@ namespace PokerHands
         {
             double d = v.ContainsKey("tl_" + size) ? Num(v, "tl_" + size) : Num(v, "lmt_" + size);
             return d == 0 ? 0m : Convert.ToDecimal(Num(v, "netwon") / d);
+        }
+
+        /// <summary>
+        /// Sum won in big blinds ("bb") or big bets ("bbet"): the query's own sum, or, for a row
+        /// of one limit (the summaries), its dollar sum over that limit's size.
+        /// </summary>
+        private static double NetWonIn(Dictionary<string, object> v, string size)
+        {
+            if (v.ContainsKey("s_netwon_" + size))
+                return Num(v, "s_netwon_" + size);
+            double d = Num(v, "lmt_" + size);
+            return d == 0 ? 0 : Num(v, "s_netwon") / d;
         }
 
         private static string[] LaterStreets(string[] streets)

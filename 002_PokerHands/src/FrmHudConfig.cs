@@ -321,6 +321,8 @@ namespace PokerHands
             if (dgvStyles.SelectedRows.Count > 0)
             {
                 HudStyle hs = (HudStyle)dgvStyles.SelectedRows[0].Cells[0].Value;
+                // Mono selects a row added by Rows.Add before its values are set: run again once they are.
+                if (hs == null) { BeginInvoke((MethodInvoker)delegate { dgvStyles_SelectionChanged(sender, e); }); return; }
                 propertyGridMain.SelectedObject = hs;
                 // These two pseudo entries are recognised by their exact text in
                 // dgvDisplayable_CellDoubleClick.
@@ -508,7 +510,7 @@ namespace PokerHands
                 {
                     frmMain.PokerHandsHud.Stop();
                     MainForm.mnuTrayHud.Checked = false;
-                    MainForm.Text = "Start";
+                    MainForm.mnuHudStart.Text = "Start";
                 }
             }
 

@@ -143,15 +143,9 @@ namespace PokerHands
                     {
                         if (f.SeatPos != null)
                             f.SeatPos.Clear();
+                        // The panels belong to the UI thread: CloseHudPanels closes them there.
                         if (f.HudPanels != null)
-                        {
-                            foreach (FrmHudPanel fhp in f.HudPanels.Values)
-                            {
-                                fhp.Close();
-                                fhp.Dispose();
-                            }
-                            f.HudPanels.Clear();
-                        }
+                            f.CloseHudPanels();
                     }
                 }
                 PokerClient.RegisteredWindows.Clear();

@@ -30,7 +30,7 @@ namespace PokerHands
             // ProcessedFilesPath is built the same way because file names are concatenated onto it
             // when copying or moving.
             ProcessedFilesPath = frmMain._config.fullTiltProcessedFiles.TrimEnd(new char[] { '\\', '/' }) + @"\";
-            if (System.IO.Directory.Exists(_historyPath))
+            if (_historyPath != @"\" && System.IO.Directory.Exists(_historyPath))
             {
                 importHandsFromDirectory(_historyPath);
                 string[] path = System.IO.Directory.GetDirectories(_historyPath);
@@ -58,7 +58,7 @@ namespace PokerHands
             _historyPath = frmMain._config.fullTiltHistoryPath.TrimEnd(new char[] { '\\', '/' }) + @"\";
             ProcessedFilesAction = frmMain._config.fullTiltProcessedFilesAction;
             ProcessedFilesPath = frmMain._config.fullTiltProcessedFiles.TrimEnd(new char[] { '\\', '/' }) + @"\";
-            if (System.IO.Directory.Exists(_historyPath))
+            if (_historyPath != @"\" && System.IO.Directory.Exists(_historyPath))
             {
                 // Only the history folder and its direct subfolders are scanned; deeper folders
                 // are never watched.
@@ -2891,7 +2891,7 @@ namespace PokerHands
             // after import compares it against DateTime.Now on the same basis.
             hi.hand_timestamp = DateTime.Parse(match.Groups["hand_date"].Value.Trim() + " " + match.Groups["hand_hour"].Value.Replace("ET", "").Trim());
             // Tournament hands check duplicates with the tournament lookup; ring hands use the
-            // ring lookup below.
+            // lookup of their game below.
             if (hi.logType == LogType.Tournament)
             {
                 hi.t_external_id = long.Parse(match.Groups["t_external_id"].Value);
@@ -2913,7 +2913,8 @@ namespace PokerHands
             }
             else
             {
-                if (HandAlreadyExists(hi.hand_external_id))
+                if (hi.gameType == GameType.Badugi ? BadugiHandAlreadyExists(hi.hand_external_id) : hi.gameType == GameType.DeuceToSevenTripleDraw ? TripleDrawHandAlreadyExists(hi.hand_external_id)
+                    : hi.gameType == GameType.HoldEm ? HandAlreadyExists(hi.hand_external_id) : FCDHandAlreadyExists(hi.hand_external_id))
                     return false;
                 if (hi.hand_table.Contains("Play Chip"))
                 {

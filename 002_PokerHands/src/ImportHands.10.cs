@@ -299,7 +299,8 @@ namespace PokerHands
 
         /// <summary>
         /// Stores a tournament read from a summary: hi.t_id is set to the existing or new
-        /// tournament, whose start and end become the summary's hi.t_start and hi.t_end.
+        /// tournament, whose start and end become the summary's hi.t_start and hi.t_end, and
+        /// whose buy-in and number of players become the summary's (hands do not carry them).
         /// </summary>
         public void AddOrUpdateTournament(HandInformation hi)
         {
@@ -313,6 +314,12 @@ namespace PokerHands
                 SetTournamentTiming(cmdUpdateTTimingsEnd, "pt_end", hi.t_id, end);
             hi.t_start = start;
             hi.t_end = end;
+            DbCommand cmd = MainDatabaseConnection.CreateCommand("UPDATE tournaments SET t_buyin=@pbuyin, t_nb_players=@pnb_players WHERE t_id=@pt_id");
+            cmd.Parameters.Add(MainDatabaseConnection.CreateParameter("@pbuyin", DbType.Decimal, hi.t_buyin));
+            cmd.Parameters.Add(MainDatabaseConnection.CreateParameter("@pnb_players", DbType.Int32, hi.t_nb_players));
+            cmd.Parameters.Add(MainDatabaseConnection.CreateParameter("@pt_id", DbType.Int32, hi.t_id));
+            cmd.ExecuteNonQuery();
+            cmd.Dispose();
         }
 
         private static void SetTournamentTiming(DbCommand cmd, string parameter, int t_id, DateTime value)

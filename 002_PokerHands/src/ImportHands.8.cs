@@ -60,6 +60,7 @@ namespace PokerHands
                 dr.Dispose();
                 return id;
             }
+            dr.Dispose();
             //The table does not exist, create it
             return AddTable(tablename);            
         }        
@@ -119,6 +120,7 @@ namespace PokerHands
                 dr.Dispose();
                 return id;
             }
+            dr.Dispose();
             return AddLimit(hi);
         }
 
@@ -140,6 +142,7 @@ namespace PokerHands
                 dr.Dispose();
                 return id;
             }
+            dr.Dispose();
             cmdAddTLimit.Parameters["txt"].Value = hi.lmt_name;
             cmdAddTLimit.Parameters["bb"].Value = hi.hand_limit_bb;
             cmdAddTLimit.Parameters["bbet"].Value = hi.hand_limit_bbet;

@@ -94,7 +94,7 @@ namespace PokerHands
                                 // bits for the stored value to match.
                                 cmdRingHandPlayers.Parameters["pseat"].Value = (short)pokerPlayer.seat;
                                 cmdRingHandPlayers.Parameters["psee"].Value = (short)pokerPlayer.see;
-                                cmdRingHandPlayers.Parameters["phand_value"].Value = pokerPlayer.hand_value;
+                                cmdRingHandPlayers.Parameters["phand_value"].Value = (int)pokerPlayer.hand_value;
                                 cmdRingHandPlayers.Parameters["pdb"].Value = pokerPlayer.DB;
                                 cmdRingHandPlayers.Parameters["psb"].Value = pokerPlayer.SB;
                                 cmdRingHandPlayers.Parameters["pbb"].Value = pokerPlayer.BB;
@@ -360,7 +360,7 @@ namespace PokerHands
                                 cmdTHandPlayers.Parameters["ptposition"].Value = pokerPlayer.Pos.IPosition;
                                 cmdTHandPlayers.Parameters["ptseat"].Value = (short)pokerPlayer.seat;
                                 cmdTHandPlayers.Parameters["ptsee"].Value = (short)pokerPlayer.see;
-                                cmdTHandPlayers.Parameters["pthand_value"].Value = pokerPlayer.hand_value;
+                                cmdTHandPlayers.Parameters["pthand_value"].Value = (int)pokerPlayer.hand_value;
                                 cmdTHandPlayers.Parameters["ptdb"].Value = pokerPlayer.DB;
                                 cmdTHandPlayers.Parameters["ptsb"].Value = pokerPlayer.SB;
                                 cmdTHandPlayers.Parameters["ptbb"].Value = pokerPlayer.BB;

@@ -270,10 +270,10 @@ namespace PokerHands
                 switch ((long)reader["structureType"])
                 {
                     case 0L:
-                        hi.hand_limit = "Limit";
+                        hi.hand_structure = "Limit";
                         break;
                     case 1L:
-                        hi.hand_limit = "Limit";
+                        hi.hand_structure = "Limit";
                         break;
                     case 2L:
                         hi.hand_structure = "Pot Limit";

@@ -45,7 +45,7 @@ namespace PokerHands
             ProcessedFilesAction = frmMain._config.pokerStarsProcessedFilesAction;
             ProcessedFilesPath = frmMain._config.pokerStarsProcessedFiles.TrimEnd(new char[] { '\\', '/' }) + "\\";
 
-            if (Directory.Exists(_historyPath))
+            if (_historyPath != "\\" && Directory.Exists(_historyPath))
             {
                 // Only the history folder and its direct subfolders are scanned. Deeper folders
                 // are ignored.
@@ -111,7 +111,7 @@ namespace PokerHands
 
             ProcessedFilesAction = frmMain._config.pokerStarsProcessedFilesAction;
 
-            if (Directory.Exists(_historyPath))
+            if (_historyPath != "\\" && Directory.Exists(_historyPath))
             {
                 // The root folder is imported before the subfolders, and only one level of
                 // subfolders is visited.

@@ -285,18 +285,18 @@ namespace PokerHands {
                 // failures inside UpdatePanels.
                 int autoCenterShift = isFullTiltAutoCenter && hero_seat != 0 ? FullTiltAutoCenteredSeats[MaxSeats] : 0;
 
-                // Rotation puts the hero's panel at the auto-centre seat, or at seat 0 (wrapping
-                // to the last seat) when auto-centre is off. Example: 9 seats, hero in seat 7,
-                // centre 5 gives shift 2, so display seat 1 shows stats for seat 8 (1-2 = -1, +9).
-                int heroSeatShift = hero_seat - autoCenterShift;
+                // With auto-centre the client shows the hero at the centre seat, so display seat
+                // i holds seat i + shift. Example: 9 seats, hero in seat 7, centre 5 gives shift
+                // 2, so display seat 5 shows the hero and display seat 8 shows seat 1 (10 - 9).
+                // Without auto-centre every seat is shown at its own place.
+                int heroSeatShift = autoCenterShift == 0 ? 0 : hero_seat - autoCenterShift;
                 for (int i = 1; i <= fhi.hi.table_nb_seats; i++)
                 {
-                    int seat = i - heroSeatShift;
+                    int seat = i + heroSeatShift;
                     // Wraps a non-positive seat back into 1..table_nb_seats; this assumes the
                     // shift is smaller than the seat count.
                     if (seat <= 0) seat = fhi.hi.table_nb_seats + seat;
-                    // Seats above the count wrap by modulo; an exact multiple would give 0, which
-                    // the shift range does not produce when hero_seat is within the table.
+                    // Seats above the count wrap by modulo; i + shift stays below twice the count.
                     if (seat > fhi.hi.table_nb_seats) seat %= fhi.hi.table_nb_seats;
 
                     ShowStats(i, seat, hero_seat);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -178,10 +179,16 @@ namespace PokerHands
         /// </summary>
         public static void exportDGV(DataGridView dgv, string file)
         {
+            // The columns are listed by hand: mono's GetFirstColumn/GetNextColumn with the
+            // Visible filter find none.
+            List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn c in dgv.Columns)
+                if (c.Visible)
+                    columns.Add(c);
+            columns.Sort(delegate(DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
             StringBuilder sb = new StringBuilder();
-            DataGridViewColumn first = dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
             string sep = "";
-            for (DataGridViewColumn c = first; c != null; c = dgv.Columns.GetNextColumn(c, DataGridViewElementStates.Visible, DataGridViewElementStates.None))
+            foreach (DataGridViewColumn c in columns)
             {
                 sb.Append(sep).Append(CsvField(c.HeaderText));
                 sep = ",";
@@ -192,7 +199,7 @@ namespace PokerHands
                 if (r.IsNewRow)
                     continue;
                 sep = "";
-                for (DataGridViewColumn c = first; c != null; c = dgv.Columns.GetNextColumn(c, DataGridViewElementStates.Visible, DataGridViewElementStates.None))
+                foreach (DataGridViewColumn c in columns)
                 {
                     object v = r.Cells[c.Index].FormattedValue;
                     sb.Append(sep).Append(CsvField(v == null ? "" : v.ToString()));

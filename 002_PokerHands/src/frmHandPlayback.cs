@@ -1547,6 +1547,7 @@ namespace PokerHands
                         HandInformation.platform_name = (string)dr["platform_name"];
                         HandInformation.hand_log = (string)dr["hand_log"];
                     }
+                    dr.Dispose();
                     return true;
                 case HandType.BadugiRing:
                     #region query
@@ -1588,6 +1589,7 @@ namespace PokerHands
                         HandInformation.platform_name = (string)dr["platform_name"];
                         HandInformation.hand_log = (string)dr["hand_log"];
                     }
+                    dr.Dispose();
                     return true;
                 case HandType.DeuceToSevenTripleDrawRing:
                     #region query
@@ -1628,6 +1630,7 @@ namespace PokerHands
                         HandInformation.platform_name = (string)dr["platform_name"];
                         HandInformation.hand_log = (string)dr["hand_log"];
                     }
+                    dr.Dispose();
                     return true;
             }
             return false;

@@ -117,6 +117,7 @@ namespace PokerHands
             DbCommand c = DatabaseConnection.CreateCommand(ColumnSelections["BadugiSessions"].SelectQuery);
             DbDataReader r =c.ExecuteReader();
             ColumnSelections["BadugiSessions"].FillDGV(r);
+            r.Dispose();
             dgvBadugiSessions.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 
@@ -456,6 +457,7 @@ namespace PokerHands
                     pane.XAxis.Scale.Min = pane.CurveList[0].Points[0].X;
                     pane.XAxis.Scale.Max = pane.CurveList[0].Points[pane.CurveList[0].Points.Count - 1].X;
                 }
+                r.Dispose();
 
                 zgTDSessions.AxisChange();
                 zgTDSessions.Invalidate();
@@ -513,6 +515,7 @@ namespace PokerHands
             DbCommand c = DatabaseConnection.CreateCommand(ColumnSelections["TDSessions"].SelectQuery);
             DbDataReader r = c.ExecuteReader();
             ColumnSelections["TDSessions"].FillDGV(r);
+            r.Dispose();
             ColumnSelections["TDSessions"].DGV.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
         }
 

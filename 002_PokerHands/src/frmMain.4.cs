@@ -59,6 +59,7 @@ namespace PokerHands
 
                     count++;
                 }
+                reader.Dispose();
 
                 ZedGraph.LineItem curve = pane.AddCurve("", list, Color.Green, ZedGraph.SymbolType.None);
                 // Only one curve was added after the clear above, so index 0 is the green profit
@@ -202,6 +203,7 @@ namespace PokerHands
                 lblTROITCount.Text = "Based on 0 tournament.";
                 lblTMoneyPerTourney.Text = "0";
             }
+            reader.Dispose();
 
             // Results are in big blinds so hands at different blind levels compare; levels with a
             // zero big blind are skipped to avoid dividing by zero.
@@ -554,6 +556,8 @@ namespace PokerHands
 
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // Takes the icon out of the notification area while the display is still open.
+            notifyIcon.Visible = false;
         }
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)

@@ -17,6 +17,9 @@ namespace PokerHands
         private void dgvBadugi_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridView sndr = (DataGridView)sender;
+            // Cells of hidden columns hold no value (mono formats them too when sizing columns).
+            if (e.Value == null)
+                return;
 
             switch (sndr.Columns[e.ColumnIndex].HeaderText)
             {
@@ -172,6 +175,9 @@ namespace PokerHands
         private void dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridView sndr = (DataGridView)sender;
+            // Cells of hidden columns hold no value (mono formats them too when sizing columns).
+            if (e.Value == null)
+                return;
 
             switch (sndr.Columns[e.ColumnIndex].HeaderText)
             {

@@ -341,6 +341,9 @@ namespace PokerHands
         private void dgvTD_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridView dgv = (DataGridView)sender;
+            // Cells of hidden columns hold no value (mono formats them too when sizing columns).
+            if (e.Value == null)
+                return;
 
             // Formatting is chosen by the column header text, so renaming a header changes how its
             // cells are formatted.

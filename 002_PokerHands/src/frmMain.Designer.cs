@@ -529,6 +529,7 @@ namespace PokerHands
                 tPointPairList.Add(x, y1);
                 x += 1;
             }
+            reader.Dispose();
             tGraph.AddCurve("", tPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
             tGraph.CurveList[0].Label.IsVisible = false;
 
@@ -576,6 +577,7 @@ namespace PokerHands
                     FCDPointPairList.Add((double)FCDX, FCDRunTot);
                     FCDX++;
                 };
+                reader.Dispose();
 
                 FCDGraph.AddCurve("", FCDPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
                 FCDGraph.CurveList[0].Label.IsVisible = false;
@@ -624,6 +626,7 @@ namespace PokerHands
                     FCDPointPairList.Add((double)FCDX, FCDRunTot);
                     FCDX++;
                 };
+                reader.Dispose();
 
                 FCDGraph.AddCurve("", FCDPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
                 FCDGraph.CurveList[0].Label.IsVisible = false;

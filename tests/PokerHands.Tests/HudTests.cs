@@ -1,0 +1,132 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using PokerHands;
+using Xunit;
+
+namespace PokerHands.Tests
+{
+    public class HudTests
+    {
+        const string Hand =
+            "Full Tilt Poker Game #10000000002: Table HudTest (6 max) - $0.05/$0.10 - No Limit Hold'em - 20:15:30 ET - 2009/06/30\n" +
+            "Seat 1: HeroSample ($10)\n" +
+            "Seat 2: VillainOne ($10)\n" +
+            "HeroSample posts the small blind of $0.05\n" +
+            "VillainOne posts the big blind of $0.10\n" +
+            "The button is in seat #1\n" +
+            "*** HOLE CARDS ***\n" +
+            "Dealt to HeroSample [Ah Kd]\n" +
+            "HeroSample raises to $0.30\n" +
+            "VillainOne folds\n" +
+            "Uncalled bet of $0.20 returned to HeroSample\n" +
+            "HeroSample mucks\n" +
+            "HeroSample wins the pot ($0.20)\n" +
+            "*** SUMMARY ***\n" +
+            "Total pot $0.20 | Rake $0\n" +
+            "Seat 1: HeroSample (small blind) collected ($0.20), mucked\n\n";
+
+        [Fact]
+        public void TheShippedHudFileLoadsAndIsWrittenBackAsTheSameDocument()
+        {
+            TestEnvironment.InstallProgramFiles();
+            string path = Path.Combine(Application.StartupPath, "hud.xml");
+            XmlDocument shipped = new XmlDocument();
+            shipped.Load(path);
+
+            new Hud();
+            Assert.Equal("Default", Hud.HudConfiguration["ActiveStyleHold'Em"]);
+            Assert.Equal(5, HudStyle.HoldemStyles["Default"].Elements.Count);
+            Hud.SaveHudConfiguration();
+
+            XmlDocument written = new XmlDocument();
+            written.Load(path);
+            Assert.Equal(shipped.OuterXml, written.OuterXml);
+        }
+
+        [Fact]
+        public void AnImportedHandReachesItsTableWindowWithThePlayersStats()
+        {
+            PokerHandsDBInfo info = TestEnvironment.CreateDatabase("phtest_hud");
+            string file = Path.Combine(Path.GetTempPath(), "phtest_hud.txt");
+            File.WriteAllText(file, Hand);
+            Process table = null;
+            PokerClient client = null;
+            using (frmMain main = new frmMain())
+            {
+                // The connections frmMain.useDatabase opens.
+                ImportHands.MainDatabaseConnection = DbConnectionFactory.CreateConnection(info, frmMain.Configuration);
+                ImportHands.DuplicateTestDatabaseConnection = DbConnectionFactory.CreateConnection(info, frmMain.Configuration);
+                PlayerStats.DatabaseConnection = DbConnectionFactory.CreateConnection(info, frmMain.Configuration);
+                Assert.True(ImportHands.MainDatabaseConnection.Open() && ImportHands.DuplicateTestDatabaseConnection.Open() && PlayerStats.DatabaseConnection.Open());
+                ImportHands.UpdateCommandDatabase();
+                PlayerStats.CreateQueries();
+                try
+                {
+                    table = StartTableWindow("HudTest (6 max) - $0.05/$0.10 - No Limit Hold'em");
+                    // What the HUD worker does while the HUD runs.
+                    for (int n = 0; n < 50 && client == null; n++)
+                    {
+                        PokerClientFullTilt.CheckOpenedClients();
+                        client = PokerClient.FindMatchingPokerClient(1, "HudTest (6 max)");
+                        if (client == null)
+                            Thread.Sleep(100);
+                    }
+                    Assert.NotNull(client);
+                    client.UpdateWindowRect();
+
+                    // As Live Import with the HUD started.
+                    Hud.IsActive = true;
+                    ImportFullTilt ft = new ImportFullTilt(main);
+                    ft.LiveImport = true;
+                    Assert.Equal(1, ft.importHandsFromFile(file, 0));
+                    Assert.Single(PokerClient.NewHands);
+                    Hud.HudTick();
+
+                    Assert.Empty(PokerClient.NewHands);
+                    Assert.Equal(6, client.HudPanels.Count);
+                    Assert.Equal("HeroSample", client.Stats[1].Stats["Player Name"]);
+                    Assert.Equal(1L, Convert.ToInt64(client.Stats[1].Stats["Hands"]));
+                    Assert.Equal(100f, (float)client.Stats[1].Stats["PFR (%)"]);
+                    Assert.Equal("VillainOne", client.Stats[2].Stats["Player Name"]);
+                    Assert.Equal(0f, (float)client.Stats[2].Stats["VP$IP (%)"]);
+                    Assert.Null(client.Stats[3]);
+                    // Panels over the table window, from seat 1's place in hud.xml.
+                    Assert.Equal(client.Rect.Left + (int)(client.SeatPos[1].x * (client.Rect.Right - client.Rect.Left)), client.HudPanels[1].Left);
+                }
+                finally
+                {
+                    Hud.IsActive = false;
+                    if (client != null)
+                        client.CloseHudPanels();
+                    PokerClient.RegisteredWindows.Clear();
+                    if (table != null)
+                        table.Kill();
+                    ImportHands.MainDatabaseConnection.Close();
+                    ImportHands.DuplicateTestDatabaseConnection.Close();
+                    PlayerStats.DatabaseConnection.Close();
+                    File.Delete(file);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The stand-in table window of stubs/ (built with the program), found above the test's folder.
+        /// </summary>
+        static Process StartTableWindow(string caption)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "stubs/tablewindow/tablewindow")))
+                dir = dir.Parent;
+            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(dir.FullName, "stubs/tablewindow/tablewindow"), "QWidget \"" + caption + "\"");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            Process p = Process.Start(psi);
+            p.StandardOutput.ReadLine(); // its window id, once the window is mapped
+            return p;
+        }
+    }
+}
