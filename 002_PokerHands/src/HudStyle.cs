@@ -29,7 +29,7 @@ namespace PokerHands
         /// <summary>
         /// The dictionary holding the styles of a game; an unknown game throws ArgumentException.
         /// </summary>
-        private static Dictionary<string, HudStyle> GetStyles(GameType g)
+        public static Dictionary<string, HudStyle> GetStyles(GameType g)
         {
             if (g == GameType.HoldEm)
                 return HoldemStyles;

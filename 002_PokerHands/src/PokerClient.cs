@@ -209,18 +209,122 @@ namespace PokerHands
         public Dictionary<int, PlayerStats> Stats;
 
         /// <summary>
-        /// Stores the current seat positions in the style (and hud.xml).
+        /// The site's panel positions of the style HS by table size; hud.xml keeps them. Null for a
+        /// site that chooses its positions itself.
         /// </summary>
-        public virtual void SavePanelsPositions(bool ApplyToOtherTables) { }
+        protected virtual Dictionary<int, Dictionary<int, Vector2f>> SeatLayouts { get { return null; } }
 
         /// <summary>
-        /// Makes the panels for the hand's table when there are none; false when none can be shown.
+        /// The display seat where the site shows the hero; 0 shows every seat at its own place.
         /// </summary>
-        public virtual bool UpdatePanels(HandInformation hi, Dictionary<string, PokerPlayer> players) { return false; }
+        protected virtual int HeroDisplaySeat { get { return 0; } }
 
-        public virtual void UpdateTableName() { }
+        /// <summary>
+        /// Stores the current seat positions in the site's layouts (and hud.xml), and gives them to
+        /// the other tables of the site that show the same layout.
+        /// </summary>
+        public virtual void SavePanelsPositions(bool ApplyToOtherTables)
+        {
+            if (HS == null)
+                return;
+            lock (HS)
+            {
+                SeatLayouts[MaxSeats] = new Dictionary<int, Vector2f>(SeatPos);
+                Hud.SaveHudConfiguration();
+            }
 
-        public virtual void RequestAndUpdateStats(FullHandInformation fhi) { }
+            if (ApplyToOtherTables)
+                foreach (PokerClient pc in RegisteredWindows.Values)
+                    if (pc.Site == Site && pc.MaxSeats == MaxSeats && pc.HS == HS && pc != this)
+                    {
+                        pc.CopyFromSeatPos(SeatPos);
+                        pc.MoveResize();
+                    }
+        }
+
+        /// <summary>
+        /// Makes the panels for the hand's table when there are none, in the active style of the
+        /// hand's game at the site's positions for the table size; false when none can be shown.
+        /// </summary>
+        public virtual bool UpdatePanels(HandInformation hi, Dictionary<string, PokerPlayer> players)
+        {
+            try
+            {
+                if (HudPanels.Count == 0)
+                {
+                    if (GetWindowState(hWnd) == FormWindowState.Minimized)
+                        SetWindowState(hWnd, FormWindowState.Normal);
+                    if (hi.table_nb_seats == 0)
+                        return false;
+                    MaxSeats = hi.table_nb_seats;
+
+                    // 2-7 single draw shows the five card draw style, as on Full Tilt tables.
+                    GameType game = hi.gameType == GameType.DeuceToSevenSingleDraw ? GameType.FiveCardDraw : hi.gameType;
+                    HS = HudStyle.GetStyles(game)[(string)Hud.HudConfiguration["ActiveStyle" + Hud.GameTypeToString(game)]];
+                    CopyFromSeatPos(SeatLayouts[MaxSeats]);
+
+                    Stats = new Dictionary<int, PlayerStats>();
+                    for (int i = 1; i <= MaxSeats; i++)
+                    {
+                        Stats.Add(i, null);
+                        FrmHudPanel panel = new FrmHudPanel(this, i);
+                        panel.BackColor = HS.BackgroundColor == System.Drawing.Color.Transparent ? System.Drawing.Color.FromArgb(192, 192, 255) : HS.BackgroundColor;
+                        panel.Controls.Add(HS.GeneratePanel());
+                        if (HS.Transparency != 0)
+                            panel.Opacity = 1 - HS.Transparency / 100.0;
+                        panel.Show(new WindowWrapper(hWnd));
+                        HudPanels.Add(i, panel);
+                    }
+                    MoveResize();
+                }
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The table name is the caption before its first " - "; read until one is found.
+        /// </summary>
+        public virtual void UpdateTableName()
+        {
+            if (string.IsNullOrEmpty(Table))
+            {
+                WindowCaption = GetWindowText(hWnd);
+                int i = WindowCaption.IndexOf(" - ");
+                if (i >= 0)
+                    Table = WindowCaption.Substring(0, i).Trim();
+            }
+        }
+
+        /// <summary>
+        /// Shows the stats of the hand's players in the panels; the seats are turned so that the
+        /// hero's panel is at HeroDisplaySeat when one is set.
+        /// </summary>
+        public virtual void RequestAndUpdateStats(FullHandInformation fhi)
+        {
+            if (!UpdatePanels(fhi.hi, fhi.pokerPlayers))
+                return;
+            ClearStats();
+
+            int hero_seat = 0;
+            foreach (PokerPlayer p in fhi.pokerPlayers.Values)
+            {
+                PlayerStats ps = PlayerStats.Create(p.player_id, fhi.hi.limit_id, fhi.hi.gameType);
+                ps.UpdateStats(HS.ShowLatestHands);
+                if (Stats.ContainsKey(p.seat))
+                    Stats[p.seat] = ps;
+                if (p.hero)
+                    hero_seat = p.seat;
+            }
+
+            // Display seat i shows seat i + shift, wrapped into 1..MaxSeats.
+            int shift = hero_seat != 0 && HeroDisplaySeat != 0 ? hero_seat - HeroDisplaySeat : 0;
+            for (int i = 1; i <= MaxSeats; i++)
+                ShowStats(i, (i + shift + MaxSeats - 1) % MaxSeats + 1, hero_seat);
+        }
 
         /// <summary>
         /// Forgets the players of every seat.

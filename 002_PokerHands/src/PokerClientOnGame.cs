@@ -1,13 +1,14 @@
+using System.Collections.Generic;
+
 namespace PokerHands
 {
     /// <summary>
-    /// An OnGame table window. The window class of the OnGame tables is named nowhere in the code,
-    /// so OnGameWindowClassName is empty and no window is registered until it is filled in; it
-    /// draws no panels of its own (the base UpdatePanels).
+    /// An OnGame table window: a Java client's frame, whose caption starts with the table name and
+    /// " - ". Its panels stand at the style's OnGame positions.
     /// </summary>
     class PokerClientOnGame : PokerClient
     {
-        public const string OnGameWindowClassName = "";
+        public const string OnGameWindowClassName = "SunAwtFrame";
 
         public PokerClientOnGame()
         {
@@ -16,8 +17,12 @@ namespace PokerHands
 
         public static void CheckOpenedClients()
         {
-            if (OnGameWindowClassName.Length > 0)
-                CheckOpenedWindows(OnGameWindowClassName, PokerSite.OnGame, delegate { return new PokerClientOnGame(); });
+            CheckOpenedWindows(OnGameWindowClassName, PokerSite.OnGame, delegate { return new PokerClientOnGame(); });
+        }
+
+        protected override Dictionary<int, Dictionary<int, Vector2f>> SeatLayouts
+        {
+            get { return HS.OnGameSeatPositions; }
         }
     }
 }

@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace PokerHands
 {
     /// <summary>
-    /// A PokerStars table window. It is registered and named like a Full Tilt table; it draws no
-    /// panels of its own (the base UpdatePanels).
+    /// A PokerStars table window: its panels stand at the HUD's PokerStars positions, turned to the
+    /// preferred seat of the table size.
     /// </summary>
     class PokerClientStars : PokerClient
     {
@@ -32,17 +33,21 @@ namespace PokerHands
             CheckOpenedWindows(PokerStarsWindowClassName, PokerSite.PokerStars, delegate { return new PokerClientStars(); });
         }
 
-        /// <summary>
-        /// The table name is the caption before its first " - "; read until one is found.
-        /// </summary>
-        public override void UpdateTableName()
+        protected override Dictionary<int, Dictionary<int, Vector2f>> SeatLayouts
         {
-            if (string.IsNullOrEmpty(Table))
+            get { return (Dictionary<int, Dictionary<int, Vector2f>>)Hud.HudConfiguration["PokerStarsHudPositions"]; }
+        }
+
+        /// <summary>
+        /// The preferred seat set in Hud > Configure for the table size: the client shows the hero there.
+        /// </summary>
+        protected override int HeroDisplaySeat
+        {
+            get
             {
-                WindowCaption = GetWindowText(hWnd);
-                int i = WindowCaption.IndexOf(" - ");
-                if (i >= 0)
-                    Table = WindowCaption.Substring(0, i).Trim();
+                int seat;
+                ((Dictionary<int, int>)Hud.HudConfiguration["PokerStarsPreferredSeats"]).TryGetValue(MaxSeats, out seat);
+                return seat;
             }
         }
     }

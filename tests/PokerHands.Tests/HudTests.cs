@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -50,10 +51,53 @@ namespace PokerHands.Tests
         [Fact]
         public void AnImportedHandReachesItsTableWindowWithThePlayersStats()
         {
-            PokerHandsDBInfo info = TestEnvironment.CreateDatabase("phtest_hud");
-            string file = Path.Combine(Path.GetTempPath(), "phtest_hud.txt");
-            File.WriteAllText(file, Hand);
-            Process table = null;
+            ImportIntoTable("phtest_hud", "QWidget", "HudTest (6 max) - $0.05/$0.10 - No Limit Hold'em", 1, "HudTest (6 max)",
+                main => new ImportFullTilt(main), Hand, client =>
+                {
+                    Assert.Equal(6, client.HudPanels.Count);
+                    Assert.Equal("HeroSample", client.Stats[1].Stats["Player Name"]);
+                    Assert.Equal(1L, Convert.ToInt64(client.Stats[1].Stats["Hands"]));
+                    Assert.Equal(100f, (float)client.Stats[1].Stats["PFR (%)"]);
+                    Assert.Equal("VillainOne", client.Stats[2].Stats["Player Name"]);
+                    Assert.Equal(0f, (float)client.Stats[2].Stats["VP$IP (%)"]);
+                    Assert.Null(client.Stats[3]);
+                    // Panels over the table window, from seat 1's place in hud.xml.
+                    Assert.Equal(client.Rect.Left + (int)(client.SeatPos[1].x * (client.Rect.Right - client.Rect.Left)), client.HudPanels[1].Left);
+                });
+        }
+
+        [Fact]
+        public void APokerStarsHandShowsTheHeroAtThePreferredSeat()
+        {
+            ImportIntoTable("phtest_hudps", "PokerStarsTableFrameClass", "Sample I - $0.05/$0.10 No Limit Hold'em - Logged In as HeroSample", 2, "Sample I",
+                main =>
+                {
+                    // As set in Hud > Configure.
+                    ((Dictionary<int, int>)Hud.HudConfiguration["PokerStarsPreferredSeats"])[6] = 4;
+                    return new ImportPokerStars(main);
+                }, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ps_holdem_ring.txt")), client =>
+                {
+                    Assert.Equal(6, client.HudPanels.Count);
+                    // Hero in seat 1 shown at display seat 4: display seat i holds seat i - 3.
+                    Assert.Equal("HeroSample", client.HudPanels[4].Controls[0].Controls["0"].Controls["0Player Name"].Text);
+                    Assert.Equal("2", client.HudPanels[4].Controls[0].Controls["1"].Controls["2Hands"].Text);
+                    Assert.Equal("VillainTwo", client.HudPanels[6].Controls[0].Controls["0"].Controls["0Player Name"].Text);
+                    Assert.False(client.HudPanels[1].Visible);
+                    Assert.Equal(client.Rect.Top + (int)(0.780f * (client.Rect.Bottom - client.Rect.Top)), client.HudPanels[4].Top);
+                });
+        }
+
+        /// <summary>
+        /// Opens a stand-in table window, registers it as the HUD worker does, imports the history live with the HUD
+        /// started and hands the table's client to check once Hud.HudTick has run.
+        /// </summary>
+        static void ImportIntoTable(string database, string windowClass, string caption, int platformId, string table,
+            Func<frmMain, ImportHands> importer, string history, Action<PokerClient> check)
+        {
+            PokerHandsDBInfo info = TestEnvironment.CreateDatabase(database);
+            string file = Path.Combine(Path.GetTempPath(), database + ".txt");
+            File.WriteAllText(file, history);
+            Process window = null;
             PokerClient client = null;
             using (frmMain main = new frmMain())
             {
@@ -66,12 +110,13 @@ namespace PokerHands.Tests
                 PlayerStats.CreateQueries();
                 try
                 {
-                    table = StartTableWindow("HudTest (6 max) - $0.05/$0.10 - No Limit Hold'em");
+                    window = StartTableWindow(windowClass, caption);
                     // What the HUD worker does while the HUD runs.
                     for (int n = 0; n < 50 && client == null; n++)
                     {
                         PokerClientFullTilt.CheckOpenedClients();
-                        client = PokerClient.FindMatchingPokerClient(1, "HudTest (6 max)");
+                        PokerClientStars.CheckOpenedClients();
+                        client = PokerClient.FindMatchingPokerClient(platformId, table);
                         if (client == null)
                             Thread.Sleep(100);
                     }
@@ -80,22 +125,14 @@ namespace PokerHands.Tests
 
                     // As Live Import with the HUD started.
                     Hud.IsActive = true;
-                    ImportFullTilt ft = new ImportFullTilt(main);
-                    ft.LiveImport = true;
-                    Assert.Equal(1, ft.importHandsFromFile(file, 0));
+                    ImportHands import = importer(main);
+                    import.LiveImport = true;
+                    Assert.True(import.importHandsFromFile(file, 0) > 0);
                     Assert.Single(PokerClient.NewHands);
                     Hud.HudTick();
 
                     Assert.Empty(PokerClient.NewHands);
-                    Assert.Equal(6, client.HudPanels.Count);
-                    Assert.Equal("HeroSample", client.Stats[1].Stats["Player Name"]);
-                    Assert.Equal(1L, Convert.ToInt64(client.Stats[1].Stats["Hands"]));
-                    Assert.Equal(100f, (float)client.Stats[1].Stats["PFR (%)"]);
-                    Assert.Equal("VillainOne", client.Stats[2].Stats["Player Name"]);
-                    Assert.Equal(0f, (float)client.Stats[2].Stats["VP$IP (%)"]);
-                    Assert.Null(client.Stats[3]);
-                    // Panels over the table window, from seat 1's place in hud.xml.
-                    Assert.Equal(client.Rect.Left + (int)(client.SeatPos[1].x * (client.Rect.Right - client.Rect.Left)), client.HudPanels[1].Left);
+                    check(client);
                 }
                 finally
                 {
@@ -103,8 +140,8 @@ namespace PokerHands.Tests
                     if (client != null)
                         client.CloseHudPanels();
                     PokerClient.RegisteredWindows.Clear();
-                    if (table != null)
-                        table.Kill();
+                    if (window != null)
+                        window.Kill();
                     ImportHands.MainDatabaseConnection.Close();
                     ImportHands.DuplicateTestDatabaseConnection.Close();
                     PlayerStats.DatabaseConnection.Close();
@@ -116,12 +153,12 @@ namespace PokerHands.Tests
         /// <summary>
         /// The stand-in table window of stubs/ (built with the program), found above the test's folder.
         /// </summary>
-        static Process StartTableWindow(string caption)
+        static Process StartTableWindow(string windowClass, string caption)
         {
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "stubs/tablewindow/tablewindow")))
                 dir = dir.Parent;
-            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(dir.FullName, "stubs/tablewindow/tablewindow"), "QWidget \"" + caption + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo(Path.Combine(dir.FullName, "stubs/tablewindow/tablewindow"), windowClass + " \"" + caption + "\"");
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             Process p = Process.Start(psi);
