@@ -303,9 +303,10 @@ namespace PokerHands
 			{
 				short position = (short)
 					dgvFCDPositions.SelectedRows[0].Cells[0].Value;
-				// Cell 0 of the starting-hands grid must be boxed as int.
-				int handGroup = (int)
-					dgvFCDPositionsStartingHands.SelectedRows[0].Cells[0].Value;
+				// Cell 0 of the starting-hands grid is an int, or DBNull for hands folded before the
+				// draw, which have no final hand: group 0 (none stored) lists no hands for them.
+				int handGroup =
+					dgvFCDPositionsStartingHands.SelectedRows[0].Cells[0].Value as int? ?? 0;
 				string handing = "";
 				if (radFCDPositionsStartingHands.Checked)
 					handing = "hand_group_pd";
@@ -336,9 +337,9 @@ namespace PokerHands
 
 			if (dgvFCDStartingHands.SelectedRows.Count > 0)
 			{
-				// Cell 0 must be boxed as int here too.
-				int handGroup = (int)
-					dgvFCDStartingHands.SelectedRows[0].Cells[0].Value;
+				// Cell 0 is an int here too, or DBNull: group 0 then lists no hands.
+				int handGroup =
+					dgvFCDStartingHands.SelectedRows[0].Cells[0].Value as int? ?? 0;
 				string handing = "";
 				if (radFCDStartingHandsStartingHands.Checked)
 					handing = "hand_group_pd";

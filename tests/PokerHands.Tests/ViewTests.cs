@@ -111,6 +111,11 @@ namespace PokerHands.Tests
             return (DataGridView)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fx.Frm);
         }
 
+        RadioButton Radio(string name)
+        {
+            return (RadioButton)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fx.Frm);
+        }
+
         /// <summary>
         /// Selects the first row of a grid and fills the grid that lists its hands.
         /// </summary>
@@ -253,6 +258,33 @@ namespace PokerHands.Tests
             Fill("fillFCDPositions");
             Assert.Equal("BTN", Text(Grid("dgvFCDPositions"), 0, "Position"));
             Fill("fillFCDGraph");
+        }
+
+        [Fact]
+        public void FiveCardDrawGroupedByFinalHandsShowsTheHandsFoldedBeforeTheDraw()
+        {
+            // Hand 27000000032, folded before the draw, has no final hand: its group is NULL.
+            Browse(2);
+            Radio("radFCDStartingHandsFinalHands").Checked = true;
+            DataGridView starting = Grid("dgvFCDStartingHands");
+            Assert.Equal(2, starting.Rows.Count);
+            int listed = 0;
+            foreach (DataGridViewRow r in starting.Rows)
+            {
+                starting.ClearSelection();
+                r.Selected = true;                  // as a click does, through SelectionChanged
+                listed += Grid("dgvFCDStartingHandsHands").Rows.Count;
+            }
+            Assert.Equal(1, listed);                // the three Aces; the NULL row lists none
+            Fill("fillFCDPositions");
+            Grid("dgvFCDPositions").ClearSelection();
+            Grid("dgvFCDPositions").Rows[1].Selected = true;      // BB, the folded hand
+            Radio("radFCDPositionsFinalHands").Checked = true;
+            Assert.Equal(1, Grid("dgvFCDPositionsStartingHands").Rows.Count);
+            Grid("dgvFCDPositionsStartingHands").Rows[0].Selected = true;
+            Assert.Equal(0, Grid("dgvFCDPositionsHands").Rows.Count);
+            Radio("radFCDStartingHandsStartingHands").Checked = true;
+            Radio("radFCDPositionsStartingHands").Checked = true;
         }
 
         [Fact]
