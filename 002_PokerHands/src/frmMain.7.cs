@@ -437,6 +437,10 @@ namespace PokerHands
             }
             else if (tabCtrlMain.SelectedTab == tabPage5CardDraw)
                 dgv = dgvFCDSummaryPlayerNotes;
+            else if (tabCtrlMain.SelectedTab == tabPageBadugi)
+                dgv = dgvBadugiSummaryPlayerNotes;
+            else if (tabCtrlMain.SelectedTab == tabPageTD)
+                dgv = dgvTDSummaryPlayerNotes;
             else
                 dgv = dgvCashGamesSummaryPlayerNotes;
 
@@ -483,6 +487,8 @@ namespace PokerHands
                     dgv = dgvFCDSummaryPlayerNotes;
                 else if (tabCtrlMain.SelectedTab == tabPageBadugi)
                     dgv = dgvBadugiSummaryPlayerNotes;
+                else if (tabCtrlMain.SelectedTab == tabPageTD)
+                    dgv = dgvTDSummaryPlayerNotes;
                 else
                     dgv = dgvCashGamesSummaryPlayerNotes;
 
