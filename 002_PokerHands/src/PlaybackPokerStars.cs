@@ -1193,6 +1193,9 @@ namespace PokerHands
                         }
                         else if (RegexPokerStars.regBadugi1stDraw.IsMatch(tempLog) || RegexPokerStars.regBadugi2ndDraw.IsMatch(tempLog) || RegexPokerStars.regBadugi3rdDraw.IsMatch(tempLog))
                         {
+                            // Error checking, reimburse uncalled bet
+                            checkForUncalledBetsAndResetBets();
+
                             _frmHandPlayback.lstVerbose.Items.Add(tempLog);
                         }
                     }
@@ -1209,6 +1212,7 @@ namespace PokerHands
                             // of draw line comes first.
                             if (!blnDrawStreetPrinted)
                             {
+                                checkForUncalledBetsAndResetBets();
                                 _frmHandPlayback.lstVerbose.Items.Add("*** DRAW ***");
                                 blnDrawStreetPrinted = true;
                             }
@@ -1221,6 +1225,7 @@ namespace PokerHands
                         {
                             if (!blnDrawStreetPrinted)
                             {
+                                checkForUncalledBetsAndResetBets();
                                 _frmHandPlayback.lstVerbose.Items.Add("*** DRAW ***");
                                 blnDrawStreetPrinted = true;
                             }
@@ -1234,6 +1239,7 @@ namespace PokerHands
                         {
                             if (!blnDrawStreetPrinted)
                             {
+                                checkForUncalledBetsAndResetBets();
                                 _frmHandPlayback.lstVerbose.Items.Add("*** DRAW ***");
                                 blnDrawStreetPrinted = true;
                             }

@@ -33,8 +33,10 @@ namespace PokerHands.Tests
             return all.Substring(0, all.IndexOf("Full Tilt Poker Game", 1)).Trim().Replace("\r\n", "\n").Replace("\n", "\r\n");
         }
 
-        [Fact]
-        public void AStoredFullTiltHandReplaysEveryActionToThePotAndStacksItShows()
+        /// <summary>
+        /// Imports one history file into a fresh database, as the import tab does, and returns the id of one hand.
+        /// </summary>
+        int Import(string file, string text, string table, string externalId)
         {
             PokerHandsDBInfo info = TestEnvironment.CreateDatabase("phtest_replay");
             frm = new frmMain();
@@ -45,29 +47,34 @@ namespace PokerHands.Tests
             if (Directory.Exists(history))
                 Directory.Delete(history, true);
             Directory.CreateDirectory(history);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ft_holdem_ring.txt"), Path.Combine(history, "ft_holdem_ring.txt"));
+            File.WriteAllText(Path.Combine(history, file), text);
             frmMain.Configuration.fullTiltHistoryPath = history;
             frmMain.Configuration.fullTiltProcessedFilesAction = ProcessedFilesAction.None;
-            ImportHands importer = new ImportFullTilt(frm);
+            frmMain.Configuration.pokerStarsHistoryPath = history;
+            frmMain.Configuration.pokerStarsProcessedFilesAction = ProcessedFilesAction.None;
+            ImportHands importer = file.StartsWith("ps") ? (ImportHands)new ImportPokerStars(frm) : new ImportFullTilt(frm);
             importer.importHands();
             importer.ImportStart = DateTime.Now;
             importer.ImportThread.Start();
             Assert.True(importer.ImportThread.Join(TimeSpan.FromMinutes(2)), "import did not end");
             importer.ImportThread = null;
 
-            int handId;
             using (NpgsqlConnection conn = new NpgsqlConnection("Server=127.0.0.1;Port=5432;Userid=" + TestEnvironment.PgUser + ";Password=" + TestEnvironment.PgPassword + ";Database=phtest_replay;Pooling=false"))
             {
                 conn.Open();
-                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT hand_id FROM hands WHERE external_id='10000000001'", conn))
-                    handId = (int)cmd.ExecuteScalar();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT hand_id FROM " + table + " WHERE external_id=@id", conn))
+                {
+                    cmd.Parameters.AddWithValue("id", externalId);
+                    return (int)cmd.ExecuteScalar();
+                }
             }
+        }
 
-            // Opened as a double-click on a hold'em hands row opens it; Next is pressed until the last line.
-            frmHandPlayback playback = new frmHandPlayback(frm, handId, HandType.Ring);
-            playback.Show();
-            Assert.IsType<PlaybackFullTilt>(playback.Playback);
-            Assert.Equal(FirstHand("ft_holdem_ring.txt"), playback.txtLog.Text);
+        /// <summary>
+        /// Presses Next until the last line; returns the pot shown after each line.
+        /// </summary>
+        static Dictionary<string, string> PlayToTheEnd(frmHandPlayback playback)
+        {
             MethodInfo next = typeof(frmHandPlayback).GetMethod("btnNext_Click", BindingFlags.Instance | BindingFlags.NonPublic);
             Dictionary<string, string> pots = new Dictionary<string, string>();
             while (playback.lstVerbose.SelectedIndex < playback.lstVerbose.Items.Count - 1)
@@ -75,6 +82,20 @@ namespace PokerHands.Tests
                 next.Invoke(playback, new object[] { null, EventArgs.Empty });
                 pots[(string)playback.lstVerbose.SelectedItem] = playback.lblPot.Text;
             }
+            return pots;
+        }
+
+        [Fact]
+        public void AStoredFullTiltHandReplaysEveryActionToThePotAndStacksItShows()
+        {
+            int handId = Import("ft_holdem_ring.txt", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ft_holdem_ring.txt")), "hands", "10000000001");
+
+            // Opened as a double-click on a hold'em hands row opens it; Next is pressed until the last line.
+            frmHandPlayback playback = new frmHandPlayback(frm, handId, HandType.Ring);
+            playback.Show();
+            Assert.IsType<PlaybackFullTilt>(playback.Playback);
+            Assert.Equal(FirstHand("ft_holdem_ring.txt"), playback.txtLog.Text);
+            Dictionary<string, string> pots = PlayToTheEnd(playback);
 
             Assert.Equal("Pot: $0.45", pots["HeroSample raises to $0.30"]);
             Assert.Equal("Pot: $0.65", pots["*** FLOP *** [Kc 7d 2s]"]);
@@ -86,6 +107,56 @@ namespace PokerHands.Tests
             Assert.Equal(11.15m, playback.Playback.PokerPlayers["HeroSample"].money);
             Assert.Equal(9.95m, playback.Playback.PokerPlayers["VillainOne"].money);
             Assert.Equal(11.30m, playback.Playback.PokerPlayers["VillainTwo"].money);
+            playback.Close();
+        }
+
+        [Fact]
+        public void APokerStarsFiveCardDrawReplayStartsTheBetsAnewAtTheDraw()
+        {
+            // A bet before the draw and a raise after it: the raise to $2 puts in $2, and nothing is uncalled.
+            int handId = Import("ps_draw_raise.txt", string.Join("\r\n",
+                "PokerStars Game #27000000033: 5 Card Draw Limit ($0.50/$1) - 2009/07/01 21:00:00 ET",
+                "Table 'Sample IV' 6-max Seat #1 is the button",
+                "Seat 1: HeroSample ($10 in chips)",
+                "Seat 2: VillainOne ($10 in chips)",
+                "Seat 3: VillainTwo ($10 in chips)",
+                "VillainOne: posts small blind $0.25",
+                "VillainTwo: posts big blind $0.50",
+                "*** DEALING HANDS ***",
+                "Dealt to HeroSample [As Ad 7c 4h 2d]",
+                "HeroSample: raises $0.50 to $1",
+                "VillainOne: folds",
+                "VillainTwo: calls $0.50",
+                "*** DRAW ***",
+                "VillainTwo: discards 1 card",
+                "HeroSample: discards 3 cards [7c 4h 2d]",
+                "Dealt to HeroSample [As Ad] [Ac Kh Qd]",
+                "VillainTwo: bets $1",
+                "HeroSample: raises $1 to $2",
+                "VillainTwo: calls $1",
+                "*** SHOW DOWN ***",
+                "HeroSample: shows [As Ad Ac Kh Qd] (three of a kind, Aces)",
+                "VillainTwo: shows [9s 9h 5c 5d 3s] (two pair, Nines and Fives)",
+                "HeroSample collected $6.10 from pot",
+                "*** SUMMARY ***",
+                "Total pot $6.25 | Rake $0.15",
+                "Seat 1: HeroSample (button) showed [As Ad Ac Kh Qd] and won ($6.10) with three of a kind, Aces",
+                "Seat 2: VillainOne (small blind) folded before the Draw",
+                "Seat 3: VillainTwo (big blind) showed [9s 9h 5c 5d 3s] and lost with two pair, Nines and Fives",
+                "", "", ""), "fcd_hands", "27000000033");
+
+            // Opened as a double-click on a five-card draw hands row opens it.
+            frmHandPlayback playback = new frmHandPlayback(frm, handId, HandType.FCDRing);
+            playback.Show();
+            Assert.IsType<PlaybackPokerStars>(playback.Playback);
+            Dictionary<string, string> pots = PlayToTheEnd(playback);
+
+            Assert.Equal("Pot: $5.25", pots["HeroSample raises to $2"]);
+            Assert.Equal("Pot: $6.25", pots["*** SHOW DOWN ***"]);
+            Assert.DoesNotContain(pots.Keys, line => line.StartsWith("Uncalled bet"));
+            Assert.Equal("Pot: $0.15", playback.lblPot.Text);
+            Assert.Equal(13.10m, playback.Playback.PokerPlayers["HeroSample"].money);
+            Assert.Equal(7m, playback.Playback.PokerPlayers["VillainTwo"].money);
             playback.Close();
         }
 
