@@ -167,22 +167,22 @@ namespace PokerHands
         /// </summary>
         private void dgvImportSupportedSites_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvImportSupportedSites.SelectedRows.Count > 0)
+            if (e.RowIndex >= 0)
             {
-                dgvImportSupportedSites.SelectedRows[0].Cells[1].Value = !((bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value);
-                switch ((string)dgvImportSupportedSites.SelectedRows[0].Cells[0].Value)
+                dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value = !((bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value);
+                switch ((string)dgvImportSupportedSites.Rows[e.RowIndex].Cells[0].Value)
                 {
                     case "Full Tilt Poker":
-                        _config.FullTiltSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.FullTiltSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                     case "PokerStars":
-                        _config.PokerStarsSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.PokerStarsSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                     case "Everest Poker":
-                        _config.EverestSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.EverestSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                     case "OnGame Network":
-                        _config.OnGameSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.OnGameSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                 }
             }
@@ -194,22 +194,22 @@ namespace PokerHands
         /// </summary>
         private void dgvImportSupportedSites_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvImportSupportedSites.SelectedRows.Count > 0 && e.ColumnIndex == 1)
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
             {
-                dgvImportSupportedSites.SelectedRows[0].Cells[1].Value = !((bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value);
-                switch ((string)dgvImportSupportedSites.SelectedRows[0].Cells[0].Value)
+                dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value = !((bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value);
+                switch ((string)dgvImportSupportedSites.Rows[e.RowIndex].Cells[0].Value)
                 {
                     case "Full Tilt Poker":
-                        _config.FullTiltSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.FullTiltSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                     case "PokerStars":
-                        _config.PokerStarsSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.PokerStarsSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                     case "Everest Poker":
-                        _config.EverestSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.EverestSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                     case "OnGame Network":
-                        _config.OnGameSelected = (bool)dgvImportSupportedSites.SelectedRows[0].Cells[1].Value;
+                        _config.OnGameSelected = (bool)dgvImportSupportedSites.Rows[e.RowIndex].Cells[1].Value;
                         break;
                 }
             }
