@@ -83,6 +83,7 @@ namespace PokerHands
 
             if (!IsPlainIdentifier(Path))
             {
+                dbcon.Close();
                 throw new Exception("PokerHands could not create PostgreSQL database with path \\" + Path + "\r\n" +
                     "This name might be already taken or is a PostgreSQL reserved word.\r\n" +
                     "If you have another program currently accessing PostgreSQL such as pgAdmin III or another" +
@@ -97,6 +98,8 @@ namespace PokerHands
             try { cmd.ExecuteNonQuery(); }
             catch (Exception ex)
             {
+                // Closed, or the open connection on template1 makes every later CREATE DATABASE fail.
+                dbcon.Close();
                 throw new Exception("PokerHands could not create PostgreSQL database with path \\" + Path + "\r\n" +
                     "This name might be already taken or is a PostgreSQL reserved word.\r\n" +
                     "If you have another program currently accessing PostgreSQL such as pgAdmin III or another" +
