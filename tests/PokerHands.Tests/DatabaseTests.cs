@@ -1,4 +1,6 @@
 using System.Data.Common;
+using System.Windows.Forms;
+using Npgsql;
 using PokerHands;
 using Xunit;
 
@@ -77,6 +79,73 @@ namespace PokerHands.Tests
             Assert.True((long)r["hand_value_ad"] > (long)r["hand_value_pd"]);
             r.Close();
             conn.Close();
+        }
+
+        [Fact]
+        public void TheFirstRunWizardCreatesADatabaseThatBecomesTheActiveOne()
+        {
+            TestEnvironment.KeepingConfig(() =>
+            {
+                TestEnvironment.DropDatabase("phtest_wizard");
+                // A first run: no active database and no PostgreSQL login in the settings.
+                Config config = new Config();
+                config.PostgreSQLUser = "";
+                config.PostgreSQLPwd = "";
+                config.ActivePokerHandsDB = null;
+                config.Save();
+                using (frmMain frm = new frmMain())
+                {
+                    // The main window's Load asks to run the wizard (Yes); the wizard gets the login and a name.
+                    TestEnvironment.Answering(f =>
+                    {
+                        if (!(f is FrmDatabaseWizard))
+                        {
+                            f.DialogResult = DialogResult.Yes;
+                            return;
+                        }
+                        TestEnvironment.Field<TextBox>(f, "txtUser").Text = TestEnvironment.PgUser;
+                        TestEnvironment.Field<TextBox>(f, "txtPwd").Text = TestEnvironment.PgPassword;
+                        TestEnvironment.Field<TextBox>(f, "txtName").Text = "phtest_wizard";
+                        TestEnvironment.Field<Button>(f, "btnCreate").PerformClick();
+                    }, frm.Show);
+                    Assert.Equal("phtest_wizard", frmMain.DatabaseConnection?.getDbName());
+                    frm.Close();
+                }
+                Assert.Equal("%postgre%\\phtest_wizard", new Config().ActivePokerHandsDB.Path);
+                NpgsqlConnection.ClearAllPools();
+            });
+        }
+
+        [Fact]
+        public void ADatabaseAddedInFileDatabasesIsCreatedAndUseOpensIt()
+        {
+            TestEnvironment.KeepingConfig(() =>
+            {
+                TestEnvironment.DropDatabase("phtest_added");
+                using (frmMain frm = new frmMain())
+                {
+                    frm.Show();
+                    // File > Databases: Add, a name in the new database dialog, OK; then Use on the added row, and Close.
+                    TestEnvironment.Answering(f =>
+                    {
+                        if (f is FrmAddDb)
+                        {
+                            TestEnvironment.Field<TextBox>(f, "txtName").Text = "phtest_added";
+                            TestEnvironment.Field<Button>(f, "btnOk").PerformClick();
+                        }
+                        else if (f is FrmDatabases)
+                        {
+                            TestEnvironment.Field<Button>(f, "btnAdd").PerformClick();
+                            TestEnvironment.Field<Button>(f, "btnUse").PerformClick();
+                            f.Close();
+                        }
+                    }, () => TestEnvironment.Call(frm, "mnuDatabases_Click"));
+                    Assert.Equal("phtest_added", frmMain.DatabaseConnection?.getDbName());
+                    frm.Close();
+                }
+                Assert.Equal("%postgre%\\phtest_added", new Config().ActivePokerHandsDB.Path);
+                NpgsqlConnection.ClearAllPools();
+            });
         }
     }
 }

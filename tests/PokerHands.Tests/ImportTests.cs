@@ -588,5 +588,43 @@ namespace PokerHands.Tests
             foreach (string table in tables)
                 Assert.True(counts[table] == Count(table), table + " changed");
         }
+
+        [Fact]
+        public void LiveImportTakesTheHandsAddedToAWatchedFileUntilStopped()
+        {
+            Open("phtest_import_live");
+            string history = History("history");
+            frmMain.Configuration.pokerStarsHistoryPath = history;
+            frmMain.Configuration.pokerStarsProcessedFilesAction = ProcessedFilesAction.None;
+            DataGridView sites = TestEnvironment.Field<DataGridView>(frm, "dgvImportSupportedSites");
+            foreach (DataGridViewRow row in sites.Rows)
+                row.Cells[1].Value = row.Index == 1;    // PokerStars alone ticked
+            string[] ring = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ps_holdem_ring.txt")).Split(new[] { "\n\n\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string file = Path.Combine(history, "live.txt");
+            File.WriteAllText(file, ring[0] + "\n\n\n");
+
+            // Live Import, then the live-import timer ticking while it is on; the client writes the next hand meanwhile.
+            Click("btnLiveImport_Click");
+            Assert.True(LiveTicksUntil(() => Count("hands") == 1, 30));
+            File.AppendAllText(file, ring[1] + "\n\n\n");
+            Assert.True(LiveTicksUntil(() => Count("hands") == 2, 30));
+            Assert.Single(Rows("SELECT * FROM hands WHERE external_id = @id", "27000000002"));
+
+            Click("btnImportStop_Click");
+            File.AppendAllText(file, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ps_5carddraw.txt")));
+            Assert.False(LiveTicksUntil(() => Count("fcd_hands") > 0, 5));
+        }
+
+        /// <summary>
+        /// Ticks as the live-import timer does while it is on, until done or the time is up.
+        /// </summary>
+        bool LiveTicksUntil(Func<bool> done, int seconds)
+        {
+            System.Windows.Forms.Timer timer = TestEnvironment.Field<System.Windows.Forms.Timer>(frm, "timerLiveImport");
+            for (DateTime until = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < until; Thread.Sleep(100))
+                if (timer.Enabled)
+                    Click("timerHud_Tick");
+            return done();
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -91,6 +92,42 @@ namespace PokerHands.Tests
             Assert.Equal(new object[] { "VillainThree", 4, 0.0M }, new object[] { rows[3][8], rows[3][9], rows[3][10] });
             // Still running: no finish line, so it ends when it started.
             Assert.Equal(new object[] { 200000002L, 2, 2, 2, 5.50M, 6, new DateTime(2009, 7, 1, 18, 30, 0), new DateTime(2009, 7, 1, 18, 30, 0), "HeroSample", 5, 0.0M }, rows[4]);
+        }
+
+        [Fact]
+        public void AboutShowsTheProgramsVersion()
+        {
+            TestEnvironment.InstallProgramFiles();
+            string shown = null;
+            using (frmMain frm = new frmMain())
+                TestEnvironment.Answering(f =>
+                {
+                    if (f is frmAbout)
+                        shown = Field<Label>(f, "lblVersion").Text;
+                    f.Close();
+                }, () => TestEnvironment.Call(frm, "mnuAbout_Click"));
+            Assert.Equal("Version " + Globals.Version + " (beta)", shown);
+        }
+
+        [Fact]
+        public void TheTrayHidesAndShowsTheWindowAndExitSavesItsSize()
+        {
+            TestEnvironment.KeepingConfig(() =>
+            {
+                using (frmMain frm = new frmMain())
+                {
+                    // With no window manager on the display nothing minimizes a window once it is mapped, so the
+                    // tray's Hide/Show is tried first on the window before it shows.
+                    TestEnvironment.Call(frm, "mnuTrayHideShow_Click");
+                    Assert.Equal(FormWindowState.Minimized, frm.WindowState);
+                    TestEnvironment.Call(frm, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                    Assert.True(frm.Visible);
+                    Assert.Equal(FormWindowState.Normal, frm.WindowState);
+                    frm.Size = new Size(900, 600);
+                    TestEnvironment.Call(frm, "mnuExit_Click");
+                }
+                Assert.Equal(new Point(900, 600), new Config().windowSize);
+            });
         }
 
         static List<object[]> Rows(string sql)

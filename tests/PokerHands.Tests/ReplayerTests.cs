@@ -179,5 +179,39 @@ namespace PokerHands.Tests
             Assert.Contains("<strong>Final Pot:</strong> $2.45", xhtml);
             Assert.DoesNotContain("[b]", xhtml);
         }
+
+        [Fact]
+        public void SaveAsWritesTheReplayedHandsTextAndCopyPutsItOnTheClipboard()
+        {
+            PokerHandsDBInfo info = TestEnvironment.CreateDatabase("phtest_replay_save");
+            frm = new frmMain();
+            frm.Show();
+            frm.useDatabase(info);
+            string history = Path.Combine(Path.GetTempPath(), "phtest_replay_save");
+            Directory.CreateDirectory(history);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ft_holdem_ring.txt"), Path.Combine(history, "ft_holdem_ring.txt"), true);
+            frmMain.Configuration.fullTiltHistoryPath = history;
+            frmMain.Configuration.fullTiltProcessedFilesAction = ProcessedFilesAction.None;
+            ViewFixture.Run(new ImportFullTilt(frm));
+            frmHandPlayback playback = new frmHandPlayback(frm, (int)frmMain.DatabaseConnection.SelectScalar("SELECT MIN(hand_id) FROM hands"), HandType.Ring);
+            playback.Show();
+
+            // Save As: the file name typed in the file dialog, then Save.
+            string file = Path.Combine(history, "saved.txt");
+            File.Delete(file);
+            TestEnvironment.Answering(f =>
+            {
+                foreach (Control c in f.Controls)
+                    if (c.GetType() == typeof(ComboBox) && c.Text == "")
+                        c.Text = file;
+                foreach (Control c in f.Controls)
+                    if (c is Button && c.Text == "Save")
+                        ((Button)c).PerformClick();
+            }, () => TestEnvironment.Call(playback, "btnSaveAs_Click"));
+            Assert.Equal(FirstHand("ft_holdem_ring.txt"), File.ReadAllText(file));
+            TestEnvironment.Call(playback, "btnClipboard_Click");
+            Assert.Equal(playback.txtLog.Text, Clipboard.GetText());
+            playback.Close();
+        }
     }
 }

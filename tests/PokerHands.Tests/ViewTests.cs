@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Npgsql;
@@ -59,7 +60,7 @@ namespace PokerHands.Tests
             Open();
         }
 
-        static void Run(ImportHands importer)
+        public static void Run(ImportHands importer)
         {
             importer.importHands();
             importer.ImportStart = DateTime.Now;
@@ -89,15 +90,18 @@ namespace PokerHands.Tests
 
         #region Helpers
         /// <summary>
-        /// Browses HeroSample of a platform (1 Full Tilt, 2 PokerStars) as a click in the players panel does.
+        /// Browses a player (HeroSample unless named) of a platform (1 Full Tilt, 2 PokerStars) as a click in the players panel does.
         /// </summary>
-        void Browse(int platform)
+        void Browse(int platform, string name = "HeroSample")
         {
             using (NpgsqlConnection conn = new NpgsqlConnection("Server=127.0.0.1;Port=5432;Userid=" + TestEnvironment.PgUser + ";Password=" + TestEnvironment.PgPassword + ";Database=phtest_views;Pooling=false"))
             {
                 conn.Open();
-                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT player_id FROM players WHERE player_name='HeroSample' AND platform_id=" + platform, conn))
+                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT player_id FROM players WHERE player_name=@name AND platform_id=" + platform, conn))
+                {
+                    cmd.Parameters.AddWithValue("name", name);
                     frmMain.Configuration.BrowsedPlayerID = (int)cmd.ExecuteScalar();
+                }
             }
         }
 
@@ -390,6 +394,57 @@ namespace PokerHands.Tests
             foreach (DataGridViewRow r in Grid("dgvCashGamesSummaryPlayerNotes").Rows)
                 notes.Add(Convert.ToString(r.Cells[2].Value));
             return notes;
+        }
+
+        [Fact]
+        public void APlayerSearchListsThatSitesMatchesAndMeBrowsesTheScreenNameOfTheOptions()
+        {
+            TestEnvironment.Field<TextBox>(fx.Frm, "txtPlayersPS").Text = " villain ";
+            TestEnvironment.Call(fx.Frm, "btnPlayersPSsearch_Click");
+            DataGridView players = Grid("dgvPlayersPS");
+            Assert.Equal(new[] { "VillainOne", "VillainTwo" }, new[] { players.Rows[0].Cells[1].Value, players.Rows[1].Cells[1].Value });
+            Assert.Equal(2, players.Rows.Count);
+
+            // "Me" looks up the PokerStars screen name the Options dialog saved; a click on a listed name browses it.
+            Label browsing = TestEnvironment.Field<Label>(fx.Frm, "lblPlayerPSselected");
+            string name = frmMain.Configuration.PokerStarsScreenName;
+            frmMain.Configuration.PokerStarsScreenName = "HeroSample";
+            frmMain.Configuration.PokerStarsScreenNameID = 0;
+            TestEnvironment.Call(fx.Frm, "btnPlayersPSme_Click");
+            frmMain.Configuration.PokerStarsScreenName = name;
+            frmMain.Configuration.PokerStarsScreenNameID = 0;
+            Assert.Equal("Browsing: HeroSample", browsing.Text);
+            int me = frmMain.Configuration.BrowsedPlayerID;
+            Browse(2);
+            Assert.Equal(frmMain.Configuration.BrowsedPlayerID, me);
+            players.CurrentCell = players.Rows[1].Cells[1];
+            TestEnvironment.Call(fx.Frm, "dgvPlayers_CellClick", players, new DataGridViewCellEventArgs(1, 1));
+            Assert.Equal("Browsing: VillainTwo", browsing.Text);
+            Assert.Contains("Browsing PS: VillainTwo", fx.Frm.Text);
+            TestEnvironment.Call(fx.Frm, "btnPlayersPSnone_Click");
+            Assert.Equal("Browsing: <none>", browsing.Text);
+        }
+
+        [Fact]
+        public void AHandImportedAfterTheViewWasFilledShowsAfterRefresh()
+        {
+            // VillainOne's hold'em summary on screen, then a hand of his with a new player is imported.
+            TestEnvironment.Field<TabControl>(fx.Frm, "tabCtrlMain").SelectedTab = TestEnvironment.Field<TabPage>(fx.Frm, "tabPageHoldem");
+            TestEnvironment.Field<TabControl>(fx.Frm, "tabControl").SelectedTab = TestEnvironment.Field<TabPage>(fx.Frm, "tabPageCashGames");
+            TestEnvironment.Field<TabControl>(fx.Frm, "tabControlCashGames").SelectedTab = TestEnvironment.Field<TabPage>(fx.Frm, "tabPageSummary");
+            Browse(2, "VillainOne");
+            Fill("fillCashGamesSummary");
+            Assert.Equal(2L, Convert.ToInt64(Value(Grid("dgvCashGamesSummary"), 0, "Hands")));
+            string folder = Path.Combine(Path.GetTempPath(), "phtest_views", "late");
+            Directory.CreateDirectory(folder);
+            string hand = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ps_holdem_ring.txt")).Split(new[] { "\n\n\n" }, StringSplitOptions.RemoveEmptyEntries)[1];
+            File.WriteAllText(Path.Combine(folder, "late.txt"), hand.Replace("HeroSample", "LateSample").Replace("27000000002", "27000000009"));
+            frmMain.Configuration.pokerStarsHistoryPath = folder;
+            ViewFixture.Run(new ImportPokerStars(fx.Frm));
+
+            TestEnvironment.Call(fx.Frm, "mnuRefresh_Click");
+            Assert.Equal(3L, Convert.ToInt64(Value(Grid("dgvCashGamesSummary"), 0, "Hands")));
+            Assert.Contains(Grid("dgvPlayersPS").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[1].Value == "LateSample");
         }
     }
 }
