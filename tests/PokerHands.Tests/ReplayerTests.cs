@@ -183,21 +183,12 @@ namespace PokerHands.Tests
         [Fact]
         public void SaveAsWritesTheReplayedHandsTextAndCopyPutsItOnTheClipboard()
         {
-            PokerHandsDBInfo info = TestEnvironment.CreateDatabase("phtest_replay_save");
-            frm = new frmMain();
-            frm.Show();
-            frm.useDatabase(info);
-            string history = Path.Combine(Path.GetTempPath(), "phtest_replay_save");
-            Directory.CreateDirectory(history);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ft_holdem_ring.txt"), Path.Combine(history, "ft_holdem_ring.txt"), true);
-            frmMain.Configuration.fullTiltHistoryPath = history;
-            frmMain.Configuration.fullTiltProcessedFilesAction = ProcessedFilesAction.None;
-            ViewFixture.Run(new ImportFullTilt(frm));
-            frmHandPlayback playback = new frmHandPlayback(frm, (int)frmMain.DatabaseConnection.SelectScalar("SELECT MIN(hand_id) FROM hands"), HandType.Ring);
+            int handId = Import("ft_holdem_ring.txt", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ft_holdem_ring.txt")), "hands", "10000000001");
+            frmHandPlayback playback = new frmHandPlayback(frm, handId, HandType.Ring);
             playback.Show();
 
             // Save As: the file name typed in the file dialog, then Save.
-            string file = Path.Combine(history, "saved.txt");
+            string file = Path.Combine(Path.GetTempPath(), "phtest_replay_saved.txt");
             File.Delete(file);
             TestEnvironment.Answering(f =>
             {
