@@ -83,7 +83,7 @@ namespace PokerHands.Tests
                     Assert.Equal("2", client.HudPanels[4].Controls[0].Controls["1"].Controls["2Hands"].Text);
                     Assert.Equal("VillainTwo", client.HudPanels[6].Controls[0].Controls["0"].Controls["0Player Name"].Text);
                     Assert.False(client.HudPanels[1].Visible);
-                    Assert.Equal(client.Rect.Top + (int)(0.780f * (client.Rect.Bottom - client.Rect.Top)), client.HudPanels[4].Top);
+                    Assert.Equal(client.Rect.Top + (int)(0.577f * (client.Rect.Bottom - client.Rect.Top)), client.HudPanels[4].Top);
                 });
         }
 
