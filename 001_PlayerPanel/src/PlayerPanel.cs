@@ -355,7 +355,7 @@ namespace PlayerPanel
         public void SetDSBBB(bool D, bool SB, bool BB)
         {
             // D wins over SB and SB over BB. The three markers share one location, so only one is
-            // ever shown. With all three false, the markers stay as they were.
+            // ever shown. With all three false, every marker is hidden.
             if (D)
             {
                 picBB.Visible = false;
@@ -374,6 +374,12 @@ namespace PlayerPanel
                 picSB.Visible = false;
                 picD.Visible = false;
             }
+            else
+            {
+                picBB.Visible = false;
+                picSB.Visible = false;
+                picD.Visible = false;
+            }
         }
 
         private void timerAnim_Tick(object sender, EventArgs e)
@@ -388,10 +394,10 @@ namespace PlayerPanel
         {
             // Alternates black and green on each 300 ms tick. Any color other than black becomes
             // black first.
-            if (lblAnim.ForeColor == Color.Black)
-                lblAnim.ForeColor = Color.Green;
+            if (lblBack.ForeColor == Color.Black)
+                lblBack.ForeColor = Color.Green;
             else
-                lblAnim.ForeColor = Color.Black;
+                lblBack.ForeColor = Color.Black;
         }
 
         #endregion
@@ -738,6 +744,12 @@ namespace PlayerPanel
         {
             this.GameType = gameType;
 
+            foreach (Control c in Controls)
+            {
+                c.Left -= _xoffset;
+                c.Top -= _yoffset;
+            }
+
             switch (gameType)
             {
                 case GameType.Holdem:
@@ -765,7 +777,7 @@ namespace PlayerPanel
         private void applyOffsets()
         {
             // Adds the offset to each control's current position instead of setting an absolute
-            // one, so every call moves all child controls again by the same amount.
+            // one. ChangeGameType first moves controls back by the previous offsets.
             foreach (Control c in Controls)
             {
                 c.Left += _xoffset;
@@ -995,15 +1007,15 @@ namespace PlayerPanel
         /// </summary>
         private void resetCardPositions()
         {
-            // Puts every slot back at y=20, the designer position. Discard and DiscardKnown raise
+            // Puts every slot back at y=20 plus the current y offset. Discard and DiscardKnown raise
             // a card by setting its Top to 0.
-            picCard1.Top = 20;
-            picCard2.Top = 20;
-            picCard3.Top = 20;
-            picCard4.Top = 20;
-            picCard5.Top = 20;
-            picCard6.Top = 20;
-            picCard7.Top = 20;
+            picCard1.Top = 20 + _yoffset;
+            picCard2.Top = 20 + _yoffset;
+            picCard3.Top = 20 + _yoffset;
+            picCard4.Top = 20 + _yoffset;
+            picCard5.Top = 20 + _yoffset;
+            picCard6.Top = 20 + _yoffset;
+            picCard7.Top = 20 + _yoffset;
         }
 
         /// <summary>
