@@ -8,7 +8,12 @@ namespace PokerHands
     /// </summary>
     public struct COPYDATASTRUCT
     {
-        public int dwData;
+        private IntPtr dwDataValue;
+        public int dwData
+        {
+            get { return unchecked((int)dwDataValue.ToInt64()); }
+            set { dwDataValue = new IntPtr(value); }
+        }
         public int cbData;
         public IntPtr lpData;
     }
