@@ -940,12 +940,12 @@ namespace PokerHands
         // Three rows per raise level: overall, pre-draw and after-draw. The 4bet block and the two
         // fold-to-raise blocks below have the same three.
         _FCDSummaryAvailableColumns.Add("3bet (%)", new Column("3bet (%)", "3bet % (overall)"));
-        _FCDSummaryAvailableColumns.Add("3bet (pd%)", new Column("3bet (pf%)", "3bet % (pre-draw)"));
-        _FCDSummaryAvailableColumns.Add("3bet (ad%)", new Column("3bet (f%)", "3bet % (after-draw)"));
+        _FCDSummaryAvailableColumns.Add("3bet (pd%)", new Column("3bet (pd%)", "3bet % (pre-draw)"));
+        _FCDSummaryAvailableColumns.Add("3bet (ad%)", new Column("3bet (ad%)", "3bet % (after-draw)"));
 
         _FCDSummaryAvailableColumns.Add("4bet (%)", new Column("4bet (%)", "4bet % (overall)"));
-        _FCDSummaryAvailableColumns.Add("4bet (pd%)", new Column("4bet (pf%)", "4bet % (pre-draw)"));
-        _FCDSummaryAvailableColumns.Add("4bet (ad%)", new Column("4bet (f%)", "4bet % (after-draw)"));
+        _FCDSummaryAvailableColumns.Add("4bet (pd%)", new Column("4bet (pd%)", "4bet % (pre-draw)"));
+        _FCDSummaryAvailableColumns.Add("4bet (ad%)", new Column("4bet (ad%)", "4bet % (after-draw)"));
 
         // Donk Bet (%) and Check/Raise (%) exist only as overall values, with no stage split and
         // no description.
@@ -1029,12 +1029,12 @@ namespace PokerHands
         _FCDSessionsAvailableColumns.Add("Contibet (%)", new Column("Contibet (%)"));
 
         _FCDSessionsAvailableColumns.Add("3bet (%)", new Column("3bet (%)", "3bet % (overall)"));
-        _FCDSessionsAvailableColumns.Add("3bet (pd%)", new Column("3bet (pf%)", "3bet % (pre-draw)"));
-        _FCDSessionsAvailableColumns.Add("3bet (ad%)", new Column("3bet (f%)", "3bet % (after-draw)"));
+        _FCDSessionsAvailableColumns.Add("3bet (pd%)", new Column("3bet (pd%)", "3bet % (pre-draw)"));
+        _FCDSessionsAvailableColumns.Add("3bet (ad%)", new Column("3bet (ad%)", "3bet % (after-draw)"));
 
         _FCDSessionsAvailableColumns.Add("4bet (%)", new Column("4bet (%)", "4bet % (overall)"));
-        _FCDSessionsAvailableColumns.Add("4bet (pd%)", new Column("4bet (pf%)", "4bet % (pre-draw)"));
-        _FCDSessionsAvailableColumns.Add("4bet (ad%)", new Column("4bet (f%)", "4bet % (after-draw)"));
+        _FCDSessionsAvailableColumns.Add("4bet (pd%)", new Column("4bet (pd%)", "4bet % (pre-draw)"));
+        _FCDSessionsAvailableColumns.Add("4bet (ad%)", new Column("4bet (ad%)", "4bet % (after-draw)"));
 
         _FCDSessionsAvailableColumns.Add("Donk Bet (%)", new Column("Donk Bet (%)"));
         _FCDSessionsAvailableColumns.Add("Check/Raise (%)", new Column("Check/Raise (%)"));
@@ -1105,12 +1105,12 @@ namespace PokerHands
         _FCDStartingHandsAvailableColumns.Add("Contibet (%)", new Column("Contibet (%)"));
 
         _FCDStartingHandsAvailableColumns.Add("3bet (%)", new Column("3bet (%)", "3bet % (overall)"));
-        _FCDStartingHandsAvailableColumns.Add("3bet (pd%)", new Column("3bet (pf%)", "3bet % (pre-draw)"));
-        _FCDStartingHandsAvailableColumns.Add("3bet (ad%)", new Column("3bet (f%)", "3bet % (after-draw)"));
+        _FCDStartingHandsAvailableColumns.Add("3bet (pd%)", new Column("3bet (pd%)", "3bet % (pre-draw)"));
+        _FCDStartingHandsAvailableColumns.Add("3bet (ad%)", new Column("3bet (ad%)", "3bet % (after-draw)"));
 
         _FCDStartingHandsAvailableColumns.Add("4bet (%)", new Column("4bet (%)", "4bet % (overall)"));
-        _FCDStartingHandsAvailableColumns.Add("4bet (pd%)", new Column("4bet (pf%)", "4bet % (pre-draw)"));
-        _FCDStartingHandsAvailableColumns.Add("4bet (ad%)", new Column("4bet (f%)", "4bet % (after-draw)"));
+        _FCDStartingHandsAvailableColumns.Add("4bet (pd%)", new Column("4bet (pd%)", "4bet % (pre-draw)"));
+        _FCDStartingHandsAvailableColumns.Add("4bet (ad%)", new Column("4bet (ad%)", "4bet % (after-draw)"));
 
         _FCDStartingHandsAvailableColumns.Add("Donk Bet (%)", new Column("Donk Bet (%)"));
         _FCDStartingHandsAvailableColumns.Add("Check/Raise (%)", new Column("Check/Raise (%)"));
@@ -1181,12 +1181,12 @@ namespace PokerHands
         _FCDPositionsAvailableColumns.Add("Contibet (%)", new Column("Contibet (%)"));
 
         _FCDPositionsAvailableColumns.Add("3bet (%)", new Column("3bet (%)", "3bet % (overall)"));
-        _FCDPositionsAvailableColumns.Add("3bet (pd%)", new Column("3bet (pf%)", "3bet % (pre-draw)"));
-        _FCDPositionsAvailableColumns.Add("3bet (ad%)", new Column("3bet (f%)", "3bet % (after-draw)"));
+        _FCDPositionsAvailableColumns.Add("3bet (pd%)", new Column("3bet (pd%)", "3bet % (pre-draw)"));
+        _FCDPositionsAvailableColumns.Add("3bet (ad%)", new Column("3bet (ad%)", "3bet % (after-draw)"));
 
         _FCDPositionsAvailableColumns.Add("4bet (%)", new Column("4bet (%)", "4bet % (overall)"));
-        _FCDPositionsAvailableColumns.Add("4bet (pd%)", new Column("4bet (pf%)", "4bet % (pre-draw)"));
-        _FCDPositionsAvailableColumns.Add("4bet (ad%)", new Column("4bet (f%)", "4bet % (after-draw)"));
+        _FCDPositionsAvailableColumns.Add("4bet (pd%)", new Column("4bet (pd%)", "4bet % (pre-draw)"));
+        _FCDPositionsAvailableColumns.Add("4bet (ad%)", new Column("4bet (ad%)", "4bet % (after-draw)"));
 
         _FCDPositionsAvailableColumns.Add("Donk Bet (%)", new Column("Donk Bet (%)"));
         _FCDPositionsAvailableColumns.Add("Check/Raise (%)", new Column("Check/Raise (%)"));
