@@ -158,9 +158,9 @@ namespace PokerHands
                 // rewrites fileVersion changes what the following checks see.
                 if (ConfigFileVersion != Globals.ConfigFileVersion)
                 {
-                    // Runs only when the program itself expects exactly version 2; a program at
-                    // version 3 skips this step, so a version 1 file is not upgraded by it.
-                    if (ConfigFileVersion == 1 && Globals.ConfigFileVersion == 2) // 1 to 2
+                    // Runs when the program expects version 2 or later, so a version 1 file is
+                    // brought to version 2 before the next step.
+                    if (ConfigFileVersion == 1 && Globals.ConfigFileVersion >= 2) // 1 to 2
                     {
                         // The new element is appended directly under the root, which is where the
                         // OnGame properties look for it.
@@ -2941,9 +2941,8 @@ namespace PokerHands
         }
 
         /// <summary>
-        /// Reads the "from" date as Windows file time. The code reads it through the element
-        /// indexer, which looks up a child element called "from", not an attribute, so the
-        /// element's Value is returned. Any failure gives the current time.
+        /// Reads the "from" date as Windows file time, held in the "from" attribute of the dates
+        /// element. Any failure gives the current time.
         /// </summary>
         public DateTime cashGameDatesFrom
         {
@@ -2954,7 +2953,7 @@ namespace PokerHands
                     XmlNode cashGameDatesFromNode = _configFile.SelectSingleNode("/pokerHands/preferences/cashGames/general/dates");
                     // FromFileTime converts to local time, matching ToFileTime in the setter which
                     // converts from local time.
-                    return DateTime.FromFileTime(long.Parse(cashGameDatesFromNode["from"].Value));
+                    return DateTime.FromFileTime(long.Parse(cashGameDatesFromNode.Attributes["from"].Value));
                 }
                 catch { return DateTime.Now; }
             }
@@ -2963,9 +2962,9 @@ namespace PokerHands
                 try
                 {
                     XmlNode cashGameDatesFromNode = _configFile.SelectSingleNode("/pokerHands/preferences/cashGames/general/dates");
-                    // Writing through the child element's Value throws; the failure ends in the
-                    // corrupted-file message.
-                    cashGameDatesFromNode["from"].Value = value.ToFileTime().ToString();
+                    // A missing attribute throws; the failure ends in the corrupted-file
+                    // message.
+                    cashGameDatesFromNode.Attributes["from"].Value = value.ToFileTime().ToString();
                 }
                 catch { throw new Exception(_xmlCorrupted); }
             }
@@ -2978,7 +2977,7 @@ namespace PokerHands
                 try
                 {
                     XmlNode cashGameDatesToNode = _configFile.SelectSingleNode("/pokerHands/preferences/cashGames/general/dates");
-                    return DateTime.FromFileTime(long.Parse(cashGameDatesToNode["to"].Value));
+                    return DateTime.FromFileTime(long.Parse(cashGameDatesToNode.Attributes["to"].Value));
                 }
                 catch { return DateTime.Now; }
             }
@@ -2987,7 +2986,7 @@ namespace PokerHands
                 try
                 {
                     XmlNode cashGameDatesToNode = _configFile.SelectSingleNode("/pokerHands/preferences/cashGames/general/dates");
-                    cashGameDatesToNode["to"].Value = value.ToFileTime().ToString();
+                    cashGameDatesToNode.Attributes["to"].Value = value.ToFileTime().ToString();
                 }
                 catch { throw new Exception(_xmlCorrupted); }
             }
