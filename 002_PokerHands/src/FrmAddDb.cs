@@ -236,6 +236,7 @@ namespace PokerHands
                         // Until an item is selected the combo text is empty, so the PostgreSQL
                         // check in txtName_TextChanged fails before Load.
                         cmbDBType.SelectedIndex = 0;
+                        txtName_TextChanged(txtName, EventArgs.Empty);
                     }
 
                     private void btnBrowse_Click(object sender, EventArgs e)
