@@ -20,23 +20,31 @@ namespace PokerHands
         private void AddFullTiltPanels()
         {
             mut.WaitOne();
-
-            var tmpSeatPos = (Dictionary<int, Dictionary<int, Vector2f>>)Hud.HudConfiguration["FullTiltHudPositions"];
-            seatPos = new Dictionary<int, Vector2f>();
-            foreach (var pair in tmpSeatPos[maxSeats])
-                seatPos.Add(pair.Key, new Vector2f(pair.Value.x, pair.Value.y));
-
-            for (int seatNumber = 1; seatNumber <= maxSeats; seatNumber++)
+            try
             {
-                Panel p = hs.GeneratePanel();
-                p.Tag = seatNumber;
-                p.Visible = true;
-                Panels.Add(seatNumber, p);
-                Controls.Add(p);
-                HookPanel(p);
+                if (Panels.Count > 0)
+                    return;
+
+                var tmpSeatPos = (Dictionary<int, Dictionary<int, Vector2f>>)Hud.HudConfiguration["FullTiltHudPositions"];
+                seatPos = new Dictionary<int, Vector2f>();
+                foreach (var pair in tmpSeatPos[maxSeats])
+                    seatPos.Add(pair.Key, new Vector2f(pair.Value.x, pair.Value.y));
+
+                for (int seatNumber = 1; seatNumber <= maxSeats; seatNumber++)
+                {
+                    Panel p = hs.GeneratePanel();
+                    p.Tag = seatNumber;
+                    p.Visible = true;
+                    Panels.Add(seatNumber, p);
+                    Controls.Add(p);
+                    HookPanel(p);
+                }
+                this.FrmHud_Resize(null, null);
             }
-            this.FrmHud_Resize(null, null);
-            mut.ReleaseMutex();
+            finally
+            {
+                mut.ReleaseMutex();
+            }
         }
 
         /// <summary>

@@ -82,55 +82,64 @@ namespace PokerHands
         private void AddPokerStarsPanels()
         {
             mut.WaitOne();
+            try
+            {
+                // A second queued call finds the panels already built.
+                if (Panels.Count > 0)
+                    return;
 
-            // Positions are keyed first by table size, then by seat, as fractions of the form's
-            // width and height.
-            var tmpSeatPos = (Dictionary<int, Dictionary<int, Vector2f>>)Hud.HudConfiguration["PokerStarsHudPositions"];
-            // A fresh dictionary, so positions changed by dragging never alter the configured
-            // positions.
-            seatPos = new Dictionary<int, Vector2f>();
-            var pstar = tmpSeatPos[maxSeats];
-            foreach (var pair in pstar)
-            {
-                seatPos.Add(pair.Key, new Vector2f(pair.Value.x, pair.Value.y));
-            }
-            for (int seatNumber = 1; seatNumber <= maxSeats; seatNumber++)
-            {
-                Panel p = hs.GeneratePanel();
-                // The seat number is kept in Tag so MouseUp can find which position to update.
-                p.Tag = seatNumber;
-                p.Visible = true;
-                Panels.Add(seatNumber, p);
-                Controls.Add(p);
-                // Mouse events go to the innermost control, so the panel, its row panels and their
-                // labels all need the drag handlers.
-                p.MouseDown += this.panel_MouseDown;
-                p.MouseUp += this.panel_MouseUp;
-                p.MouseMove += this.panel_MouseMove;
-                p.ContextMenuStrip = MenuStrip;
-                foreach (Control ctrl in p.Controls)
+                // Positions are keyed first by table size, then by seat, as fractions of the form's
+                // width and height.
+                var tmpSeatPos = (Dictionary<int, Dictionary<int, Vector2f>>)Hud.HudConfiguration["PokerStarsHudPositions"];
+                // A fresh dictionary, so positions changed by dragging never alter the configured
+                // positions.
+                seatPos = new Dictionary<int, Vector2f>();
+                var pstar = tmpSeatPos[maxSeats];
+                foreach (var pair in pstar)
                 {
-                    ctrl.MouseDown += this.panel_MouseDown;
-                    ctrl.MouseUp += this.panel_MouseUp;
-                    ctrl.MouseMove += this.panel_MouseMove;
-                    Panel cp = ctrl as Panel;
-                    if (cp != null)
+                    seatPos.Add(pair.Key, new Vector2f(pair.Value.x, pair.Value.y));
+                }
+                for (int seatNumber = 1; seatNumber <= maxSeats; seatNumber++)
+                {
+                    Panel p = hs.GeneratePanel();
+                    // The seat number is kept in Tag so MouseUp can find which position to update.
+                    p.Tag = seatNumber;
+                    p.Visible = true;
+                    Panels.Add(seatNumber, p);
+                    Controls.Add(p);
+                    // Mouse events go to the innermost control, so the panel, its row panels and their
+                    // labels all need the drag handlers.
+                    p.MouseDown += this.panel_MouseDown;
+                    p.MouseUp += this.panel_MouseUp;
+                    p.MouseMove += this.panel_MouseMove;
+                    p.ContextMenuStrip = MenuStrip;
+                    foreach (Control ctrl in p.Controls)
                     {
-                        cp.ContextMenuStrip = MenuStrip;
-                        foreach (Control c in cp.Controls)
+                        ctrl.MouseDown += this.panel_MouseDown;
+                        ctrl.MouseUp += this.panel_MouseUp;
+                        ctrl.MouseMove += this.panel_MouseMove;
+                        Panel cp = ctrl as Panel;
+                        if (cp != null)
                         {
-                            c.MouseDown += this.panel_MouseDown;
-                            c.MouseUp += this.panel_MouseUp;
-                            c.MouseMove += this.panel_MouseMove;
-                            Label l = c as Label;
-                            l.ContextMenuStrip = MenuStrip;
+                            cp.ContextMenuStrip = MenuStrip;
+                            foreach (Control c in cp.Controls)
+                            {
+                                c.MouseDown += this.panel_MouseDown;
+                                c.MouseUp += this.panel_MouseUp;
+                                c.MouseMove += this.panel_MouseMove;
+                                Label l = c as Label;
+                                l.ContextMenuStrip = MenuStrip;
+                            }
                         }
                     }
-                }
-            }            
-            // No Resize event follows panel creation, so the saved positions are applied here.
-            this.FrmHud_Resize(null, null);
-            mut.ReleaseMutex();
+                }            
+                // No Resize event follows panel creation, so the saved positions are applied here.
+                this.FrmHud_Resize(null, null);
+            }
+            finally
+            {
+                mut.ReleaseMutex();
+            }
         }
 
         private void RegisterPanelsStars()
@@ -314,7 +323,12 @@ namespace PokerHands
                     // Now we build the new Dynamic Menu with this Panel's stats
                     MenuStrip.Items.Clear();
                     // Needs MapStats to have run for this seat first.
-                    PlayerStats playerStats = stats[pair.Key];
+                    PlayerStats playerStats;
+                    if (!stats.TryGetValue(pair.Key, out playerStats))
+                    {
+                        e.Cancel = true;
+                        break;
+                    }
 
                     // Add options
                     foreach (KeyValuePair<string, object> statpair in playerStats.Stats)
