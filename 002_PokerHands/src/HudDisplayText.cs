@@ -43,9 +43,8 @@ namespace PokerHands
 
         public override string GetXMLRepresentation()
         {
-            // Text and colours go into the markup unescaped, so text containing '<' or '&' alters
-            // the XML.
-            return String.Format("<text textcolor=\"{0}\" bgcolor=\"{1}\">{2}</text>", HudStyle.ColorToHexString(_Color), HudStyle.ColorToHexString(_BGColor), _Text);
+            // Text is escaped before it goes into the markup; colours are written as hex strings.
+            return String.Format("<text textcolor=\"{0}\" bgcolor=\"{1}\">{2}</text>", HudStyle.ColorToHexString(_Color), HudStyle.ColorToHexString(_BGColor), System.Security.SecurityElement.Escape(_Text));
         }
 
         public override HudDisplayElement Clone()
