@@ -524,9 +524,8 @@ namespace PokerHands
                 }
                 if (tp.face_4b_pf)
                 {
-                    // The pre-flop 4-bet call is stored in call_4b_f, the same flag used for
-                    // calling a 4-bet on the flop.
-                    tp.call_4b_f = true;
+                    // The pre-flop 4-bet call is stored in call_4b_pf.
+                    tp.call_4b_pf = true;
                     tp.CPFR = true;
                     if (!tp.VPIP)
                         tp.CCPF = true;
@@ -643,10 +642,10 @@ namespace PokerHands
                 {
                     tp.bet_pf = true;
                     tp.bet_pf_o = true;
-                    // The opening raise marks players as facing it when they have no bet3_pf, not
-                    // bet_pf, which decides who is excluded here.
+                    // The opening raise marks players as facing it when they have no bet_pf, which
+                    // decides who is excluded here.
                     foreach (PokerPlayer opp in pokerPlayers.Values)
-                        if (!opp.folded && !opp.bet3_pf)
+                        if (!opp.folded && !opp.bet_pf)
                             opp.face_bet_pf = true;
                     hi.someone_2b_pot_pf = true;
                 }
@@ -2690,15 +2689,15 @@ namespace PokerHands
                 int length;
                 // The ante form takes the text before "/" as small blind, the text up to the next
                 // space as big blind, and everything after "Ante" plus five characters as the
-                // ante. These parses use the current culture, not _culture.
+                // ante.
                 limits = hi.hand_limit.Substring(0, hi.hand_limit.IndexOf("/")).Trim().Replace("$", "");
-                hi.hand_limit_sb = decimal.Parse(limits);
+                hi.hand_limit_sb = decimal.Parse(limits, _culture.NumberFormat);
                 start = hi.hand_limit.IndexOf("/") + 1;
                 length = hi.hand_limit.IndexOf(" ", start) - start;
-                hi.hand_limit_bb = decimal.Parse(hi.hand_limit.Substring(start, length).Trim().Replace("$", ""));
+                hi.hand_limit_bb = decimal.Parse(hi.hand_limit.Substring(start, length).Trim().Replace("$", ""), _culture.NumberFormat);
                 start = hi.hand_limit.IndexOf("Ante") + 5;
                 length = hi.hand_limit.Length - start;
-                hi.hand_limit_ante = decimal.Parse(hi.hand_limit.Substring(start, length).Trim().Replace("$", ""));
+                hi.hand_limit_ante = decimal.Parse(hi.hand_limit.Substring(start, length).Trim().Replace("$", ""), _culture.NumberFormat);
             }
             hi.hand_table = match.Groups["hand_table"].Value.Trim();
             // Seat counts come from the table name; anything not marked as 6-max or heads-up is
@@ -3200,8 +3199,7 @@ namespace PokerHands
         {
             string player_name = match.Groups["player_name"].Value;
             PokerPlayer tp = pokerPlayers[player_name];
-            // This parse uses the current culture rather than _culture, unlike the other amounts.
-            decimal ante = decimal.Parse(match.Groups["ante"].Value);
+            decimal ante = decimal.Parse(match.Groups["ante"].Value, _culture.NumberFormat);
             hi.hand_limit_ante = ante;
             tp.money -= ante;
             hi.hand_pot += ante;
