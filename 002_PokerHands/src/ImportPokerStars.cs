@@ -500,10 +500,9 @@ namespace PokerHands
                     // Save to everyone that he was faced with it
                     foreach (PokerPlayer sp in pokerPlayers.Values)
                     {
-                        // bet3_pf is cleared for everyone at this point, so in practice every
-                        // player not folded, the raiser included, is marked as facing the opening
-                        // raise.
-                        if (!sp.folded && !sp.bet3_pf)
+                        // Every player not folded, except the raiser, is marked as facing the
+                        // opening raise.
+                        if (!sp.folded && !sp.bet_pf)
                         {
                             sp.face_bet_pf = true;
                         }
@@ -861,11 +860,10 @@ namespace PokerHands
                     }
                 }
 
-                // A 4-bet that is called sets the call flag named call_4b_f, and no 5-bet chance
-                // is recorded.
+                // A 4-bet that is called sets call_4b_pf, and no 5-bet chance is recorded.
                 if (player.face_4b_pf)
                 {
-                    player.call_4b_f = true;
+                    player.call_4b_pf = true;
                     player.CPFR = true;
 
                     if (!player.VPIP)
