@@ -43,7 +43,7 @@ namespace PokerHands
             return font.GetHashCode();
         }
 
-        public System.Drawing.Font Font { get { return font; } }
+        public System.Drawing.Font Font { get { return font == null ? null : (Font)font.Clone(); } }
 
         public bool Bold
         {
@@ -111,7 +111,7 @@ namespace PokerHands
 
         /// <summary>
         /// The finalizer disposes the wrapped font; fonts returned through Font or the implicit
-        /// cast go with it.
+        /// cast are copies and stay valid.
         /// </summary>
         ~PixelFont()
         {
