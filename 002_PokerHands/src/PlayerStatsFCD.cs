@@ -146,6 +146,8 @@ namespace PokerHands
                 Stats["Fold To Donk (%)"] = ((long)rdr["c_face_donk_ad"] > 0 ? 100f * (long)rdr["c_fold_donk_ad"] / (long)rdr["c_face_donk_ad"] : Single.NaN);
                 Stats["Fold To Check/Raise (%)"] = ((long)rdr["c_face_cr_ad"] > 0 ? 100f * (long)rdr["c_fold_cr_ad"] / (long)rdr["c_face_cr_ad"] : Single.NaN);
             }
+            rdr.Close();
+            rdr.Dispose();
         }
 
         /* The constructor copies the default values of all
