@@ -733,6 +733,13 @@ namespace PokerHandEval
                     kicks = 5;
                     break;
 
+                case SCORE_TRIPS:
+                    sb.Append(aTo5rankChars[(int)r0]);
+                    sb.Append(aTo5rankChars[(int)r0]);
+                    sb.Append(aTo5rankChars[(int)r0]);
+                    kicks = 3;
+                    break;
+
                 case SCORE_TWO_PAIR:
                     sb.Append(aTo5rankChars[(int)r0]);
                     sb.Append(aTo5rankChars[(int)r0]);
@@ -883,6 +890,13 @@ namespace PokerHandEval
                 nulled_mask &= ~lowcard;
 
             }//end while nulled_mask != 0
+
+            // When only one rank repeats it is scored as trips, keeping the remaining kickers.
+            if (p2 == -1)
+            {
+                value |= (SCORE_TRIPS << 24) | (uint)p1 << 20;
+                return value;
+            }
 
             // Reached when pairs alone cannot bring the count to five. It is scored as a full
             // house so that it ranks below every pair hand.
