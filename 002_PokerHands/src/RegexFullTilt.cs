@@ -67,7 +67,7 @@ namespace PokerHands
         /// The position tag between the name and "mucked" is optional and not captured. Without it,
         /// "(button)" would become part of player_name.
         /// </summary>
-        public static Regex regMuckedHandFinder = new Regex(@"^Seat [\w]+: (?<player_name>[^:\r\n]+) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w\s]{2}) (?<hand_hole2>[\w\s]{2})\]([\w\s\-,.]+)?$", RegexOptions.Compiled);
+        public static Regex regMuckedHandFinder = new Regex(@"^Seat [\w]+: (?<player_name>[^:\r\n]+?) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w\s]{2}) (?<hand_hole2>[\w\s]{2})\]([\w\s\-,.]+)?$", RegexOptions.Compiled);
  
         public static Regex regFCDDealtTo = new Regex(@"^Dealt to (?<player_name>[^\r\n]+) \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2}) (?<hand_hole5>[\w]{2})\]([\s]+)?$", RegexOptions.Compiled);
         /// <summary>
@@ -87,7 +87,7 @@ namespace PokerHands
         /// Unlike the badugi draw headers, the pot here is required and has no "$".
         /// </summary>
         public static Regex regFCDDraw = new Regex(@"^\*\*\* DRAW \*\*\*\s\(Pot:\s(?<pot_size>[0-9\.,]+)\)$", RegexOptions.Compiled);
-        public static Regex regFCDMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+)( \(button\)| \(small blind\)| \(big blind\))? mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2}) (?<hand_hole5>[\w]{2})\]([\w\s\-,.]+)?", RegexOptions.Compiled);
+        public static Regex regFCDMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+?)( \(button\)| \(small blind\)| \(big blind\))? mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2}) (?<hand_hole5>[\w]{2})\]([\w\s\-,.]+)?", RegexOptions.Compiled);
  
         public static Regex regBadugiDealingHands = new Regex(@"^\*\*\* HOLE CARDS \*\*\*$", RegexOptions.Compiled);
         public static Regex regBadugiDealtTo = new Regex(@"^Dealt to (?<player_name>[^\r\n]+) \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\s]+)?$", RegexOptions.Compiled);
@@ -103,7 +103,7 @@ namespace PokerHands
         public static Regex regBadugi2ndDraw = new Regex(@"^\*\*\* SECOND DRAW \*\*\*(?:\s\(Pot:\s\$?(?<pot_size>[0-9\.,]+)\))?", RegexOptions.Compiled);
         public static Regex regBadugi3rdDraw = new Regex(@"^\*\*\* THIRD DRAW \*\*\*(?:\s\(Pot:\s\$?(?<pot_size>[0-9\.,]+)\))?", RegexOptions.Compiled);
         public static Regex regBadugiShow = new Regex(@"^(?<player_name>[^\r\n]+) shows \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\w\s()-:.,]+)?$", RegexOptions.Compiled);
-        public static Regex regBadugiMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\w\s()-,:.]+)?", RegexOptions.Compiled);
+        public static Regex regBadugiMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+?) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\w\s()-,:.]+)?", RegexOptions.Compiled);
  
         public static Regex regTSummary = new Regex(@"^Full([\s]{1})?Tilt([\s]{1})?Poker Tournament Summary (?<t_name>[\w\s$+()&/.]+) \((?<t_id>[0-9]+)\) (?<t_structure>[\w\s$().,']+)([\s]+)?$", RegexOptions.Compiled);
         public static Regex regTBuyin = new Regex(@"^Buy-In: (\$)?(?<buyin>[\w.,]+)( Play Chips)? \+ (\$)?(?<rake>[\w.,]+)( Play Chips)?$", RegexOptions.Compiled);
