@@ -100,11 +100,13 @@ namespace PokerHands
                         continue;
                     else if ((match = RegexPokerStars.regTBuyin.Match(line)).Success)
                     {
-                        // "$10/$1 USD": the stored buy-in includes the fee, as for Full Tilt.
+                        // "$10/$1 USD" or "$5/$5+$0.50": the stored buy-in includes the fee, as for
+                        // Full Tilt. A bracketed note such as "[MTT with $150.00 beginning stack]"
+                        // is not part of it.
                         hi.t_buyin = 0.0M;
-                        string amounts = Regex.Replace(match.Groups["buyin"].Value, @"[^0-9.,/]", "");
-                        foreach (string amount in amounts.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
-                            hi.t_buyin += decimal.Parse(amount, NumberStyles.Number, Globals.enUS);
+                        string amounts = Regex.Replace(match.Groups["buyin"].Value, @"\[[^\]]*\]", "");
+                        foreach (Match amount in Regex.Matches(amounts, @"[0-9][0-9.,]*"))
+                            hi.t_buyin += decimal.Parse(amount.Value, NumberStyles.Number, Globals.enUS);
                     }
                     else if ((match = RegexPokerStars.regTNbEntrants.Match(line)).Success)
                     {
@@ -166,7 +168,8 @@ namespace PokerHands
             public SummaryResult(Match match, decimal won)
             {
                 PlayerName = match.Groups["player_name"].Value.Trim();
-                Finish = int.Parse(match.Groups["finish"].Value, NumberStyles.AllowThousands, Globals.enUS);
+                // A shared finish such as "1-3" is stored as its best place.
+                Finish = int.Parse(match.Groups["finish"].Value.Split('-')[0], NumberStyles.AllowThousands, Globals.enUS);
                 Won = won;
             }
         }

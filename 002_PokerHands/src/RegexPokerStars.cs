@@ -98,7 +98,7 @@ namespace PokerHands
 
         // Player4 mucked [Ks 5c]
         // Player2 (small blind) mucked [Td 6c]
-        public static Regex regMuckedHandFinder = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2})\]([\w\s\-,.]+)?", RegexOptions.Compiled);
+        public static Regex regMuckedHandFinder = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+?) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2})\]([\w\s\-,.]+)?", RegexOptions.Compiled);
 
         // Uncalled bet ($1234.56) returned to Aaaaaaaaaaaaaaaa
         public static Regex regUncalledBet = new Regex(@"^Uncalled bet \((\$)?(?<amount>[\w.,]+)\) returned to (?<player_name>[^\r\n]+)$", RegexOptions.Compiled);
@@ -123,7 +123,7 @@ namespace PokerHands
         // Player8: shows [3h 4s 5d Js Qc] (five high)
         public static Regex regFCDShow = new Regex(@"^(?<player_name>[^\r\n]+): shows \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2}) (?<hand_hole5>[\w]{2})\]([\w\s():,]+)?$", RegexOptions.Compiled);
         // Player2 (small blind) mucked [Td 6c]
-        public static Regex regFCDMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+)( \(button\)| \(small blind\)| \(big blind\))? mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2}) (?<hand_hole5>[\w]{2})\]([\w\s\-,.]+)?", RegexOptions.Compiled);
+        public static Regex regFCDMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+?)( \(button\)| \(small blind\)| \(big blind\))? mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2}) (?<hand_hole5>[\w]{2})\]([\w\s\-,.]+)?", RegexOptions.Compiled);
         #endregion
 
 
@@ -141,7 +141,7 @@ namespace PokerHands
         //  Player3: shows [5c 6d 7c Js] (Badugi - Jack low)
         public static Regex regBadugiShow = new Regex(@"^(?<player_name>[^\r\n]+): shows \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\w\s()-:.,]+)?$", RegexOptions.Compiled);
         // Player2 (small blind) mucked [Td 6c]
-        public static Regex regBadugiMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\w\s()-,:.]+)?", RegexOptions.Compiled);
+        public static Regex regBadugiMuckedHand = new Regex(@"^Seat [\w]+: (?<player_name>[^\r\n]+?) (\(button\) |\(small blind\) |\(big blind\) )?mucked \[(?<hand_hole1>[\w]{2}) (?<hand_hole2>[\w]{2}) (?<hand_hole3>[\w]{2}) (?<hand_hole4>[\w]{2})\]([\w\s()-,:.]+)?", RegexOptions.Compiled);
         #endregion
 
 
@@ -157,12 +157,12 @@ namespace PokerHands
         // Tournament #186019526, $50+$0.50 Tournament $2 Release
         // Tournament #186019526, $50+$0.50 Tournament
         // Tournament #178023807, $73+$7 USD Win A Share Of $1,000,000 Hold'em No Limit
-        public static Regex regTSummary = new Regex(@"^PokerStars Tournament #(?<t_id>[\w]+), (?<t_game>[\w\s'-]+)$", RegexOptions.Compiled);
+        public static Regex regTSummary = new Regex(@"^PokerStars Tournament #(?<t_id>[\w]+), (?<t_game>[\w\s'$€+.,&#-]+)$", RegexOptions.Compiled);
         // Buy-In: $5/$5+$0.50
         // Buy-In: $1+$0.10 USD
         // Buy-In: €25+€2 EUR
         // Buy-In: [MTT with $150.00 beginning stack] $75.01
-        public static Regex regTBuyin = new Regex(@"^Buy-In: (?<buyin>[\w\s$/.]+)$", RegexOptions.Compiled);
+        public static Regex regTBuyin = new Regex(@"^Buy-In: (?<buyin>[\w\s$/.+€\[\]]+)$", RegexOptions.Compiled);
         // 552 players
         public static Regex regTNbEntrants = new Regex(@"^(?<nbentrants>[\w.,]+) players$", RegexOptions.Compiled);
         // Tournament started 2006/07/05 17:28:16
@@ -173,10 +173,10 @@ namespace PokerHands
         // 2: Player3 (HUN), $155.50 (20%)
         // 3: Player4 (HUN), $32.00 (4%) - (approximately $26.88, 4%, 8831 PKR)
         // 2: Player5 (Germany), $2127.60 (87%) - ($5.00 Bonus + Bounty: $2,182.60)
-        public static Regex regTPlayerITM = new Regex(@"^(?<finish>[0-9.,]+): (?<player_name>[^\r\n]+) \([^\r\n]+\), (\$)?(?<win>[\w.,]+) \([^\r\n]+\)$", RegexOptions.Compiled);
+        public static Regex regTPlayerITM = new Regex(@"^(?<finish>[0-9.,-]+): (?<player_name>[^\r\n]+) \([^\r\n]+\), (\$)?(?<win>[\w.,]+) \([^\r\n]+\)$", RegexOptions.Compiled);
         // 9-10: Player2 - election to Spin & Go participants (HUN),
         // 17: Player6 (USA),
-        public static Regex regTPlayerNotITM = new Regex(@"^(?<finish>[0-9.,]+): (?<player_name>[^\r\n]+) \([^\r\n]+\),$", RegexOptions.Compiled);
+        public static Regex regTPlayerNotITM = new Regex(@"^(?<finish>[0-9.,-]+): (?<player_name>[^\r\n]+) \([^\r\n]+\),$", RegexOptions.Compiled);
         #endregion
     }
 }
