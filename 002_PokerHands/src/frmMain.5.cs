@@ -68,9 +68,9 @@ namespace PokerHands
             progressBar.Visible = false;
             lblStatus.Text = "Ready";
 
-            // Only the first entry in the list is signalled and waited for. Every later entry is
-            // just dropped from the list with its thread reference cleared.
-            if (_threads.Count > 0)
+            // Every entry in the list is signalled and waited for, then dropped from the list with
+            // its thread reference cleared.
+            while (_threads.Count > 0)
             {
                 ImportHands currentImport = _threads[0];
                 if (currentImport != null && currentImport.ImportThread.IsAlive)
@@ -92,11 +92,6 @@ namespace PokerHands
                 currentImport.ImportThread = null;
 
                 _threads.RemoveAt(0);
-                while (_threads.Count > 0)
-                {
-                    _threads[0].ImportThread = null;
-                    _threads.RemoveAt(0);
-                }
             }
 
             // The lock is released before the player list is refreshed, so database reads are not
@@ -675,7 +670,13 @@ namespace PokerHands
             // configuration and later clicks skip the query.
             if (_config.FullTiltScreenNameID == 0)
             {
-                _config.FullTiltScreenNameID = (int)DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=1 AND player_name='" + Database.sqlEscapeString(_config.fullTiltScreenName) + "'");
+                object playerID = DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=1 AND player_name='" + Database.sqlEscapeString(_config.fullTiltScreenName) + "'");
+                if (playerID == null)
+                {
+                    MessageBox.Show("Your Full Tilt screen name was not found in the database.");
+                    return;
+                }
+                _config.FullTiltScreenNameID = (int)playerID;
             }
             
             // The ID, the name and the platform code are set together because browsePlayer reads
@@ -720,7 +721,13 @@ namespace PokerHands
             // Same cached lookup as for Full Tilt, with platform_id 2.
             if (_config.PokerStarsScreenNameID == 0)
             {
-                _config.PokerStarsScreenNameID = (int)DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=2 AND player_name='" + Database.sqlEscapeString(_config.PokerStarsScreenName) + "'");
+                object playerID = DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=2 AND player_name='" + Database.sqlEscapeString(_config.PokerStarsScreenName) + "'");
+                if (playerID == null)
+                {
+                    MessageBox.Show("Your PokerStars screen name was not found in the database.");
+                    return;
+                }
+                _config.PokerStarsScreenNameID = (int)playerID;
             }
             _config.BrowsedPlayerID = _config.PokerStarsScreenNameID;
             _config.BrowsedPlayer = _config.PokerStarsScreenName;
@@ -759,7 +766,13 @@ namespace PokerHands
             // Same cached lookup, with platform_id 3.
             if (_config.EverestScreenNameID == 0)
             {
-                _config.EverestScreenNameID = (int)DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=3 AND player_name='" + Database.sqlEscapeString(_config.EverestScreenName) + "'");
+                object playerID = DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=3 AND player_name='" + Database.sqlEscapeString(_config.EverestScreenName) + "'");
+                if (playerID == null)
+                {
+                    MessageBox.Show("Your Everest screen name was not found in the database.");
+                    return;
+                }
+                _config.EverestScreenNameID = (int)playerID;
             }
             _config.BrowsedPlayerID = _config.EverestScreenNameID;
             _config.BrowsedPlayer = _config.EverestScreenName;
@@ -782,7 +795,13 @@ namespace PokerHands
             // Same cached lookup, with platform_id 4.
             if (_config.onGameScreenNameID == 0)
             {
-                _config.onGameScreenNameID = (int)DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=4 AND player_name='" + Database.sqlEscapeString(_config.onGameScreenName) + "'");
+                object playerID = DatabaseConnection.SelectScalar("SELECT player_id FROM players WHERE platform_id=4 AND player_name='" + Database.sqlEscapeString(_config.onGameScreenName) + "'");
+                if (playerID == null)
+                {
+                    MessageBox.Show("Your On Game screen name was not found in the database.");
+                    return;
+                }
+                _config.onGameScreenNameID = (int)playerID;
             }
             _config.BrowsedPlayerID = _config.onGameScreenNameID;
             _config.BrowsedPlayer = _config.onGameScreenName;
