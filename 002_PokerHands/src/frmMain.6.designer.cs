@@ -645,6 +645,7 @@ namespace PokerHands
 			this.radImportEPNone.TabStop = true;
 			this.radImportEPNone.Text = "Leave files";
 			this.radImportEPNone.UseVisualStyleBackColor = true;
+			this.radImportEPNone.CheckedChanged += new System.EventHandler(this.radImportEverestProcessedFiles_CheckedChanged);
 			this.radImportEPCopy.AutoSize = true;
 			this.radImportEPCopy.Location = new System.Drawing.Point(0x43, 0x13);
 			this.radImportEPCopy.Name = "radImportEPCopy";
@@ -653,6 +654,7 @@ namespace PokerHands
 			this.radImportEPCopy.TabStop = true;
 			this.radImportEPCopy.Text = "Copy";
 			this.radImportEPCopy.UseVisualStyleBackColor = true;
+			this.radImportEPCopy.CheckedChanged += new System.EventHandler(this.radImportEverestProcessedFiles_CheckedChanged);
 			this.radImportEPMove.AutoSize = true;
 			this.radImportEPMove.Location = new System.Drawing.Point(9, 0x13);
 			this.radImportEPMove.Name = "radImportEPMove";
