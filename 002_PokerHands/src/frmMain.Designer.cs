@@ -165,7 +165,7 @@ namespace PokerHands
         }
         private void fillCashGamesStartingHandsAsync()
         {
-            System.Threading.Thread trd = new System.Threading.Thread(this.fillCashGamesStartingHands);
+            System.Threading.Thread trd = new System.Threading.Thread(() => this.Invoke(new System.Windows.Forms.MethodInvoker(this.fillCashGamesStartingHands)));
             trd.Start();
         }
         // Fill Cash Games starting hands table and the associated sub-items showing the hands played for each starting hand
