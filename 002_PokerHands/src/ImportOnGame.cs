@@ -1065,7 +1065,7 @@ namespace PokerHands
                 }
                 if (pp.face_4b_pf)
                 {
-                    pp.call_4b_f = true;
+                    pp.call_4b_pf = true;
                     pp.CPFR = true;
                     if (!pp.VPIP) pp.CCPF = true;
                 }
@@ -1392,7 +1392,7 @@ namespace PokerHands
                     pp.bet_pf_o = true;
                     foreach (PokerPlayer op in pokerPlayers.Values)
                     {
-                        if (!op.folded && !op.bet3_pf)
+                        if (!op.folded && !op.bet_pf)
                             op.face_bet_pf = true;
                     }
                     hi.someone_2b_pot_pf = true;
