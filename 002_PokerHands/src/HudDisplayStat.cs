@@ -58,10 +58,9 @@ namespace PokerHands
 
         public override string GetXMLRepresentation()
         {
-            // Values are inserted as-is with no escaping, so a format or name containing quotes or
-            // angle brackets changes the markup.
+            // The format and name are escaped, so quotes or angle brackets in them stay text.
             string r = "<display format=\"{0}\" textcolor=\"{1}\" bgcolor=\"{2}\">{3}</display>";
-            return String.Format(r, _Format, HudStyle.ColorToHexString(_Color), HudStyle.ColorToHexString(_BGColor), _Name);
+            return String.Format(r, System.Security.SecurityElement.Escape(_Format), HudStyle.ColorToHexString(_Color), HudStyle.ColorToHexString(_BGColor), System.Security.SecurityElement.Escape(_Name));
         }
 
         /// <summary>
