@@ -122,6 +122,7 @@ namespace PokerHands.Tests
             TestEnvironment.KeepingConfig(() =>
             {
                 TestEnvironment.DropDatabase("phtest_added");
+                string defaultPath = null;
                 using (frmMain frm = new frmMain())
                 {
                     frm.Show();
@@ -130,6 +131,7 @@ namespace PokerHands.Tests
                     {
                         if (f is FrmAddDb)
                         {
+                            defaultPath = TestEnvironment.Field<TextBox>(f, "txtPath").Text;
                             TestEnvironment.Field<TextBox>(f, "txtName").Text = "phtest_added";
                             TestEnvironment.Field<Button>(f, "btnOk").PerformClick();
                         }
@@ -144,6 +146,8 @@ namespace PokerHands.Tests
                     frm.Close();
                 }
                 Assert.Equal("%postgre%\\phtest_added", new Config().ActivePokerHandsDB.Path);
+                // The path that the dialog's default name gives, for an OK without an edit.
+                Assert.StartsWith("pokerhandsdb", defaultPath);
                 NpgsqlConnection.ClearAllPools();
             });
         }

@@ -87,6 +87,22 @@ namespace PokerHands.Tests
                 });
         }
 
+        [Fact]
+        public void AFiveCardDrawHandShowsTheStatsOfEveryPlayer()
+        {
+            ImportIntoTable("phtest_hudfcd", "PokerStarsTableFrameClass", "Sample II - $0.10/$0.20 Limit 5 Card Draw - Logged In as HeroSample", 2, "Sample II",
+                main => new ImportPokerStars(main), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ps_5carddraw.txt")), client =>
+                {
+                    // The players' stats are read one after another on the one stats connection.
+                    List<string> names = new List<string>();
+                    foreach (PlayerStats stats in client.Stats.Values)
+                        if (stats != null)
+                            names.Add((string)stats.Stats["Player Name"]);
+                    names.Sort();
+                    Assert.Equal(new[] { "HeroSample", "VillainOne", "VillainTwo" }, names);
+                });
+        }
+
         /// <summary>
         /// Opens a stand-in table window, registers it as the HUD worker does, imports the history live with the HUD
         /// started and hands the table's client to check once Hud.HudTick has run.

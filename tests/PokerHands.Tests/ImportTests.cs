@@ -226,6 +226,13 @@ namespace PokerHands.Tests
             Assert.True((bool)p["VillainOne"]["won"]);
             Assert.Equal(3, Count("players"));
             Assert.Equal(3, Count("sessions"));
+
+            // The big blind mucks at the showdown: his cards are those of his summary line.
+            string mucked = File.ReadAllText(Path.Combine(processed, "ps_holdem_ring.txt")).Replace("27000000001", "27000000003")
+                .Replace("VillainTwo: shows [Qs Qh] (a pair of Queens)", "VillainTwo: mucks hand").Replace("showed [Qs Qh] and lost with a pair of Queens", "mucked [Qs Qh]");
+            File.WriteAllText(Path.Combine(folder, "history", "mucked.txt"), mucked.Substring(0, mucked.IndexOf("\n\n\n")));
+            Run(importer);
+            Cards(Players("", "27000000003")["VillainTwo"], "hole1 hole2", "Qs Qh");
         }
 
         [Fact]

@@ -78,8 +78,8 @@ namespace PokerHands.Tests
                 string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pokerstars_summary", "ts_hero.txt");
                 using (FrmImportStarsTourneySummaries import = new FrmImportStarsTourneySummaries(new ImportPokerStars(frm)))
                 {
-                    Assert.Equal(2, import.ReadSummaryFile(file));
-                    Assert.Equal(2, import.ReadSummaryFile(file));
+                    Assert.Equal(3, import.ReadSummaryFile(file));
+                    Assert.Equal(3, import.ReadSummaryFile(file));
                 }
                 frm.useDatabase(null);
             }
@@ -87,11 +87,42 @@ namespace PokerHands.Tests
             List<object[]> rows = Rows("SELECT t.t_external_id, t.platform_id, t.structure_id, t.t_type_id, t.t_buyin, t.t_nb_players, t.t_start, t.t_end, "
                 + "p.player_name, r.tr_finish, r.tr_moneywon FROM tournaments t JOIN tournaments_results r ON r.t_id = t.t_id "
                 + "JOIN players p ON p.player_id = r.player_id ORDER BY t.t_external_id, r.tr_finish");
-            Assert.Equal(5, rows.Count);
+            Assert.Equal(7, rows.Count);
             Assert.Equal(new object[] { 200000001L, 2, 1, 2, 11.0M, 9, new DateTime(2009, 6, 30, 20, 0, 0), new DateTime(2009, 6, 30, 21, 0, 0), "HeroSample", 1, 45.00M }, rows[0]);
             Assert.Equal(new object[] { "VillainThree", 4, 0.0M }, new object[] { rows[3][8], rows[3][9], rows[3][10] });
             // Still running: no finish line, so it ends when it started.
             Assert.Equal(new object[] { 200000002L, 2, 2, 2, 5.50M, 6, new DateTime(2009, 7, 1, 18, 30, 0), new DateTime(2009, 7, 1, 18, 30, 0), "HeroSample", 5, 0.0M }, rows[4]);
+            // A game with its buy-in in the header, a buy-in and fee joined by '+', a shared finish "1-2".
+            Assert.Equal(new object[] { 200000003L, 2, 1, 2, 27.0M, 6, new DateTime(2009, 7, 2, 18, 0, 0), new DateTime(2009, 7, 2, 19, 0, 0), "HeroSample", 1, 75.00M }, rows[5]);
+            Assert.Equal(new object[] { "VillainOne", 3 }, new object[] { rows[6][8], rows[6][9] });
+        }
+
+        [Fact]
+        public void AVersionOneSettingsFileIsBroughtToTheCurrentVersion()
+        {
+            TestEnvironment.InstallProgramFiles();
+            string file = Path.Combine(Application.StartupPath, "config.xml");
+            string saved = File.ReadAllText(file);
+            try
+            {
+                // The shipped file without what versions 2 and 3 added.
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.LoadXml(saved);
+                foreach (string added in new[] { "/pokerHands/onGame", "/pokerHands/preferences/general/minimizeToTray",
+                    "/pokerHands/preferences/fivecarddraw/cashGames/startingHands", "/pokerHands/preferences/fivecarddraw/cashGames/positions" })
+                    doc.SelectSingleNode(added).ParentNode.RemoveChild(doc.SelectSingleNode(added));
+                doc.SelectSingleNode("/pokerHands/fileVersion").InnerText = "1";
+                doc.Save(file);
+
+                Config config = new Config();
+                Assert.Equal(Globals.ConfigFileVersion, config.ConfigFileVersion);
+                Assert.Single(config.onGameDatabaseFolders);
+                Assert.True(config.MinimizeToTray);
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
         }
 
         [Fact]
