@@ -131,25 +131,25 @@ namespace PokerHands
             // statistics column.
             DGV.Columns.Add(identifierCol);
             //Now fill it out
-            foreach (var key in Columns.Values)
+            foreach (var column in Columns.Values)
             {
                 // Adds one grid column per generated column, all with the same header text. For
                 // example, a column with GeneratedColumns of 4 adds four columns, all starting
                 // hidden.
-                for (int i = 0; i < key.GeneratedColumns; i++)
+                for (int i = 0; i < column.GeneratedColumns; i++)
                 {
-                    switch (key.ColType)
+                    switch (column.ColType)
                     {
                         case ColumnType.TextBox:
                             DataGridViewTextBoxColumn tbCol = new DataGridViewTextBoxColumn();
-                            tbCol.HeaderText = key.HeaderText;
+                            tbCol.HeaderText = column.HeaderText;
                             tbCol.Visible = false;
                             DGV.Columns.Add(tbCol);
                             break;
                         // Every type other than TextBox gets a checkbox column.
                         default:
                             DataGridViewCheckBoxColumn cbCol = new DataGridViewCheckBoxColumn();
-                            cbCol.HeaderText = key.HeaderText;
+                            cbCol.HeaderText = column.HeaderText;
                             cbCol.Visible = false;
                             DGV.Columns.Add(cbCol);
                             break;

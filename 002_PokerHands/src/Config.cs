@@ -216,19 +216,16 @@ namespace PokerHands
                         // upgrade with the version left at 2.
                         _configFile.SelectSingleNode("/pokerHands/preferences/general").AppendChild(minimizeToTray);
 
-                        // The variable names are swapped relative to the elements they build: this
-                        // one is the startingHands container and the next is its colStartingHands
-                        // child.
                         XmlElement colStartingHandsHCDR = _configFile.CreateElement("startingHands");
-                        XmlElement colCashGamesPositions = _configFile.CreateElement("colStartingHands");
-                        colCashGamesPositions.InnerText = "Hand (pd),Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
-                        colCashGamesPositions.Attributes.Append(_configFile.CreateAttribute("groupBy"));
+                        XmlElement colStartingHands = _configFile.CreateElement("colStartingHands");
+                        colStartingHands.InnerText = "Hand (pd),Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
+                        colStartingHands.Attributes.Append(_configFile.CreateAttribute("groupBy"));
                         // The group-by attribute must exist here because the GroupBy getters read
                         // it and throw when it is absent.
-                        colCashGamesPositions.Attributes["groupBy"].Value = "startingHands";
+                        colStartingHands.Attributes["groupBy"].Value = "startingHands";
                         XmlElement colHands = _configFile.CreateElement("colHands");
                         colHands.InnerText = "Timestamp,ID,Hand (pd),Hand (ad),Money Won ($),Pot,Action PD,Action AD,Draw Count";
-                        colStartingHandsHCDR.AppendChild(colCashGamesPositions);
+                        colStartingHandsHCDR.AppendChild(colStartingHands);
                         colStartingHandsHCDR.AppendChild(colHands);
                         _configFile.SelectSingleNode("/pokerHands/preferences/fivecarddraw/cashGames").AppendChild(colStartingHandsHCDR);
 
@@ -237,15 +234,15 @@ namespace PokerHands
                         XmlElement colPositionsHCDR = _configFile.CreateElement("positions");
                         XmlElement colPositions = _configFile.CreateElement("colPositions");
                         colPositions.InnerText = "Position,Hands,Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSF (%),BB/100,bb/100";
-                        XmlElement colPCashGamesPositions = _configFile.CreateElement("colStartingHands");
-                        colPCashGamesPositions.InnerText = "Hand (pd),Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
-                        colPCashGamesPositions.Attributes.Append(_configFile.CreateAttribute("groupBy"));
-                        colPCashGamesPositions.Attributes["groupBy"].Value = "startingHands";
+                        XmlElement colPStartingHands = _configFile.CreateElement("colStartingHands");
+                        colPStartingHands.InnerText = "Hand (pd),Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
+                        colPStartingHands.Attributes.Append(_configFile.CreateAttribute("groupBy"));
+                        colPStartingHands.Attributes["groupBy"].Value = "startingHands";
                         XmlElement colPHands = _configFile.CreateElement("colHands");
                         colPHands.InnerText = "Timestamp,ID,Hand (pd),Hand (ad),Money Won ($),Pot,Action PD,Action AD,Draw Count";
                         
                         colPositionsHCDR.AppendChild(colPositions);
-                        colPositionsHCDR.AppendChild(colPCashGamesPositions);
+                        colPositionsHCDR.AppendChild(colPStartingHands);
                         colPositionsHCDR.AppendChild(colPHands);
                         // Appended under the same cashGames element as the starting-hands section
                         // above.

@@ -62,9 +62,9 @@ namespace PokerHands
             HandInformation handinformation = new HandInformation(1);
             PokerPlayer player;
             Dictionary<string, PokerPlayer> playerlist = new Dictionary<string, PokerPlayer>();
-            // Despite the name, this counts the players still in with no chips left at the start
-            // of each street (flop, turn or river). It is reset at every street.
-            int allinpreflop = 0;
+            // Counts the players still in with no chips left at the start of each street (flop,
+            // turn or river). It is reset at every street.
+            int allinCount = 0;
             
             bool blnHeaderFound = false;
             bool blnHandFound = false;
@@ -404,7 +404,7 @@ namespace PokerHands
 
                                 m = RegexFullTilt.regFlop.Match(lines[i]);
                                 handinformation.hand_see = 1;
-                                allinpreflop = 0;
+                                allinCount = 0;
 
                                 // At each new street, every street bet is set back to 0 so that
                                 // raise differences start fresh. Active, non-folded players are
@@ -416,7 +416,7 @@ namespace PokerHands
                                     if (playerlist[player_name].active && (! playerlist[player_name].folded))
                                     {
                                         if (playerlist[player_name].money == 0.00M)
-                                            allinpreflop++;
+                                            allinCount++;
                                         handinformation.nb_players_f++;
                                         playerlist[player_name].see = handinformation.hand_see;
                                         playerlist[player_name].saw_f = true;
@@ -442,7 +442,7 @@ namespace PokerHands
                                     bbcode_card(handinformation.hand_flop2),
                                     bbcode_card(handinformation.hand_flop3),
                                     handinformation.nb_players_f,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                                 xhtml_preview = xhtml_preview + String.Format("<br /><br /><strong>Flop:</strong> ({0}) {1}, {2}, {3} <span style=\"color:#0000ff;\">({4} Players{5})</span><br />\r\n",
                                     formatBet(handinformation.hand_pot, handinformation),
@@ -450,7 +450,7 @@ namespace PokerHands
                                     xhtml_preview_card(handinformation.hand_flop2),
                                     xhtml_preview_card(handinformation.hand_flop3),
                                     handinformation.nb_players_f,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                                 xhtml = xhtml + String.Format("<br /><br /><strong>Flop:</strong> ({0}) {1}, {2}, {3} <span style=\"color:#0000ff;\">({4} Players{5})</span><br />\r\n",
                                     formatBet(handinformation.hand_pot, handinformation),
@@ -458,7 +458,7 @@ namespace PokerHands
                                     xhtml_card(handinformation.hand_flop2),
                                     xhtml_card(handinformation.hand_flop3),
                                     handinformation.nb_players_f,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                             }
                             else if (RegexFullTilt.regTurn.Match(lines[i]).Success)
@@ -469,7 +469,7 @@ namespace PokerHands
 
                                 m = RegexFullTilt.regTurn.Match(lines[i]);
                                 handinformation.hand_see = 2;
-                                allinpreflop = 0;
+                                allinCount = 0;
 
                                 foreach (string player_name in playerlist.Keys)
                                 {
@@ -477,7 +477,7 @@ namespace PokerHands
                                     if (playerlist[player_name].active && (! playerlist[player_name].folded))
                                     {
                                         if (playerlist[player_name].money == 0.00M)
-                                            allinpreflop++;
+                                            allinCount++;
                                         handinformation.nb_players_t++;
                                         playerlist[player_name].see = handinformation.hand_see;
                                         playerlist[player_name].saw_t = true;
@@ -494,19 +494,19 @@ namespace PokerHands
                                     formatBet(handinformation.hand_pot, handinformation),
                                     bbcode_card(handinformation.hand_turn),
                                     handinformation.nb_players_t,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                                 xhtml_preview = xhtml_preview + String.Format("<br /><br /><strong>Turn:</strong> ({0}) {1} <span style=\"color:#0000ff;\">({2} Players{3})</span><br />\r\n",
                                     formatBet(handinformation.hand_pot, handinformation),
                                     xhtml_preview_card(handinformation.hand_turn),
                                     handinformation.nb_players_t,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                                 xhtml = xhtml + String.Format("<br /><br /><strong>Turn:</strong> ({0}) {1} <span style=\"color:#0000ff;\">({2} Players{3})</span><br />\r\n",
                                     formatBet(handinformation.hand_pot, handinformation),
                                     xhtml_card(handinformation.hand_turn),
                                     handinformation.nb_players_t,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                             }
                             else if (RegexFullTilt.regRiver.Match(lines[i]).Success)
@@ -517,7 +517,7 @@ namespace PokerHands
 
                                 m = RegexFullTilt.regRiver.Match(lines[i]);
                                 handinformation.hand_see = 3;
-                                allinpreflop = 0;
+                                allinCount = 0;
 
                                 foreach (string player_name in playerlist.Keys)
                                 {
@@ -525,7 +525,7 @@ namespace PokerHands
                                     if (playerlist[player_name].active && (! playerlist[player_name].folded))
                                     {
                                         if (playerlist[player_name].money == 0.00M)
-                                            allinpreflop++;
+                                            allinCount++;
                                         handinformation.nb_players_r++;
                                         playerlist[player_name].see = handinformation.hand_see;
                                         playerlist[player_name].saw_r = true;
@@ -542,19 +542,19 @@ namespace PokerHands
                                     formatBet(handinformation.hand_pot, handinformation),
                                     bbcode_card(handinformation.hand_river),
                                     handinformation.nb_players_r,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                                 xhtml_preview = xhtml_preview + String.Format("<br /><br /><strong>River:</strong> ({0}) {1} <span style=\"color:#0000ff;\">({2} Players{3})</span><br />\r\n",
                                     formatBet(handinformation.hand_pot, handinformation),
                                     xhtml_preview_card(handinformation.hand_river),
                                     handinformation.nb_players_r,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                                 xhtml = xhtml + String.Format("<br /><br /><strong>River:</strong> ({0}) {1} <span style=\"color:#0000ff;\">({2} Players{3})</span><br />\r\n",
                                     formatBet(handinformation.hand_pot, handinformation),
                                     xhtml_card(handinformation.hand_river),
                                     handinformation.nb_players_r,
-                                    (allinpreflop > 0) ? String.Format(", {0} All-In", allinpreflop) : ""
+                                    (allinCount > 0) ? String.Format(", {0} All-In", allinCount) : ""
                                 );
                             }
                             else if (RegexFullTilt.regUncalledBet.Match(lines[i]).Success)

@@ -279,12 +279,12 @@ namespace PokerHands
 
             Dictionary<int, int> psps = new Dictionary<int, int>();
             // For each number of seats (9 player table, 6-max etc)
-            foreach (KeyValuePair<int, int> seatCoordinates in (Dictionary<int, int>)HudConfiguration["PokerStarsPreferredSeats"])
-                psps.Add(seatCoordinates.Key, seatCoordinates.Value);
+            foreach (KeyValuePair<int, int> preferredSeat in (Dictionary<int, int>)HudConfiguration["PokerStarsPreferredSeats"])
+                psps.Add(preferredSeat.Key, preferredSeat.Value);
             result.Add("PokerStarsPreferredSeats", psps);
 
             // PokerStars hud positions
-            Dictionary<int, Dictionary<int, Vector2f>> fthp = new Dictionary<int, Dictionary<int, Vector2f>>();
+            Dictionary<int, Dictionary<int, Vector2f>> psp = new Dictionary<int, Dictionary<int, Vector2f>>();
             // For each number of seats (9 player table, 6-max etc)
             foreach (KeyValuePair<int, Dictionary<int, Vector2f>> entry in (Dictionary<int, Dictionary<int, Vector2f>>)HudConfiguration["PokerStarsHudPositions"])
             {
@@ -292,9 +292,9 @@ namespace PokerHands
                 // For each configured seat (seat n°1 at [60, 388], etc)
                 foreach (KeyValuePair<int, Vector2f> seatCoordinates in entry.Value)
                     entryPosDict.Add(seatCoordinates.Key, seatCoordinates.Value);
-                fthp.Add(entry.Key, entryPosDict);
+                psp.Add(entry.Key, entryPosDict);
             }
-            result.Add("PokerStarsHudPositions", fthp);
+            result.Add("PokerStarsHudPositions", psp);
 
             // Full Tilt's autocenter
             result.Add(FullTiltAutoCenter, (bool)HudConfiguration[FullTiltAutoCenter]);

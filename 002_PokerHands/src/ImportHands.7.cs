@@ -229,9 +229,8 @@ namespace PokerHands
 			cmdRingHandPlayers.Parameters.Add(par_sph_position);
 			DbParameter par_sph_seat = MainDatabaseConnection.CreateParameter("@pseat", DbType.Int16, (short)0);
 			cmdRingHandPlayers.Parameters.Add(par_sph_seat);
-			// The variable name par_sph_paid does not match its parameter; what is bound is @psee.
-			DbParameter par_sph_paid = MainDatabaseConnection.CreateParameter("@psee", DbType.Int16, (short)0);
-			cmdRingHandPlayers.Parameters.Add(par_sph_paid);
+			DbParameter par_sph_see = MainDatabaseConnection.CreateParameter("@psee", DbType.Int16, (short)0);
+			cmdRingHandPlayers.Parameters.Add(par_sph_see);
 			// hand_value is Int32, unlike the Int16 card and rank fields, so it can hold values
 			// beyond the short range.
 			DbParameter par_sph_handvalue = MainDatabaseConnection.CreateParameter("@phand_value", DbType.Int32, 0);

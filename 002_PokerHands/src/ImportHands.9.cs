@@ -125,12 +125,11 @@ namespace PokerHands
                                 // the stats row references its generated id.
                                 cmdRingHandPlayers.ExecuteNonQuery();
 
-                                // This is the hands_players row id, not the player's own id. It is
-                                // read right after that insert so it belongs to this player's row.
-                                int player_id = MainDatabaseConnection.LastInsertID("hands_players_hp_id_seq");
+                                // Read right after that insert, so it belongs to this player's row.
+                                int hp_id = MainDatabaseConnection.LastInsertID("hands_players_hp_id_seq");
                                 // One stats row is written per active player, linked by the
                                 // hands_players id just read.
-                                cmdRingHandPlayersStats.Parameters["php_id"].Value = player_id;
+                                cmdRingHandPlayersStats.Parameters["php_id"].Value = hp_id;
                                 cmdRingHandPlayersStats.Parameters["pwwsf"].Value = pokerPlayer.WWSF;
                                 cmdRingHandPlayersStats.Parameters["pwsd"].Value = pokerPlayer.WSD;
                                 cmdRingHandPlayersStats.Parameters["patsco"].Value = pokerPlayer.atsco;
@@ -390,10 +389,10 @@ namespace PokerHands
 
                                 // This is the tournament hands_players row id, used as the stats
                                 // row key.
-                                int player_id = MainDatabaseConnection.LastInsertID("tournaments_hands_players_hp_id_seq");
+                                int hp_id = MainDatabaseConnection.LastInsertID("tournaments_hands_players_hp_id_seq");
 
 
-                                cmdTHandPlayersStats.Parameters["pthp_id"].Value = player_id;
+                                cmdTHandPlayersStats.Parameters["pthp_id"].Value = hp_id;
                                 cmdTHandPlayersStats.Parameters["ptwwsf"].Value = pokerPlayer.WWSF;
                                 cmdTHandPlayersStats.Parameters["ptwsd"].Value = pokerPlayer.WSD;
                                 cmdTHandPlayersStats.Parameters["patsco"].Value = pokerPlayer.atsco;

@@ -1341,9 +1341,9 @@ namespace PokerHands
                         ((Label)_frmHandPlayback.picPokerTable.Controls["lblBet" + i.ToString()]).Text = "";
                     }
                     string p = regMatch.Groups["player_name"].Value;
-                    decimal uncalled = decimal.Parse(regMatch.Groups["amount"].Value, _culture.NumberFormat);
-                    _pot = _pot - uncalled;
-                    PokerPlayers[p].money = PokerPlayers[p].money + uncalled;
+                    decimal collected = decimal.Parse(regMatch.Groups["amount"].Value, _culture.NumberFormat);
+                    _pot = _pot - collected;
+                    PokerPlayers[p].money = PokerPlayers[p].money + collected;
                     _frmHandPlayback.lblPot.Text = "Pot: $" + _pot.ToString("0.00", _culture.NumberFormat);
                     ((PlayerPanel.PlayerPanel)_frmHandPlayback.picPokerTable.Controls["playerPanel" + PokerPlayers[p].seat.ToString()]).PlayerChips = PokerPlayers[p].money;
                 }

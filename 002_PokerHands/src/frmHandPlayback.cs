@@ -979,62 +979,62 @@ namespace PokerHands
             spinAndGo.Add(new PanelPosition(new Point(5, 193), new Point(82, 280), new Point(130, 260)));
             holdem.Add(3, spinAndGo);
 
-            List<PanelPosition> ten = new List<PanelPosition>();
-            ten.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
-            ten.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
-            ten.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
-            ten.Add(new PanelPosition(new Point(144, 23), new Point(141, 113), new Point(110, 90)));
-            holdem.Add(4, ten);
+            List<PanelPosition> holdemFour = new List<PanelPosition>();
+            holdemFour.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
+            holdemFour.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
+            holdemFour.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
+            holdemFour.Add(new PanelPosition(new Point(144, 23), new Point(141, 113), new Point(110, 90)));
+            holdem.Add(4, holdemFour);
 
-            List<PanelPosition> fcdFive = new List<PanelPosition>();
-            fcdFive.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
-            fcdFive.Add(new PanelPosition(new Point(673, 186), new Point(633, 273), new Point(650, 250)));
-            fcdFive.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
-            fcdFive.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
-            fcdFive.Add(new PanelPosition(new Point(5, 193), new Point(82, 280), new Point(130, 260)));
-            holdem.Add(5, fcdFive);
+            List<PanelPosition> holdemFive = new List<PanelPosition>();
+            holdemFive.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
+            holdemFive.Add(new PanelPosition(new Point(673, 186), new Point(633, 273), new Point(650, 250)));
+            holdemFive.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
+            holdemFive.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
+            holdemFive.Add(new PanelPosition(new Point(5, 193), new Point(82, 280), new Point(130, 260)));
+            holdem.Add(5, holdemFive);
 
-            List<PanelPosition> fcdSix = new List<PanelPosition>();
-            fcdSix.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
-            fcdSix.Add(new PanelPosition(new Point(673, 186), new Point(633, 273), new Point(650, 250)));
-            fcdSix.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
-            fcdSix.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
-            fcdSix.Add(new PanelPosition(new Point(5, 193), new Point(82, 280), new Point(130, 260)));
-            fcdSix.Add(new PanelPosition(new Point(144, 23), new Point(141, 113), new Point(110, 90)));
-            holdem.Add(6, fcdSix);
+            List<PanelPosition> holdemSix = new List<PanelPosition>();
+            holdemSix.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
+            holdemSix.Add(new PanelPosition(new Point(673, 186), new Point(633, 273), new Point(650, 250)));
+            holdemSix.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
+            holdemSix.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
+            holdemSix.Add(new PanelPosition(new Point(5, 193), new Point(82, 280), new Point(130, 260)));
+            holdemSix.Add(new PanelPosition(new Point(144, 23), new Point(141, 113), new Point(110, 90)));
+            holdem.Add(6, holdemSix);
 
-            List<PanelPosition> fcdSeven = new List<PanelPosition>();
-            fcdSeven.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
-            fcdSeven.Add(new PanelPosition(new Point(673, 106), new Point(633, 193), new Point(650, 170)));
-            fcdSeven.Add(new PanelPosition(new Point(673, 257), new Point(565, 322), new Point(650, 300)));
-            fcdSeven.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
-            fcdSeven.Add(new PanelPosition(new Point(342, 413), new Point(339, 389), new Point(447, 441)));
-            fcdSeven.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
-            fcdSeven.Add(new PanelPosition(new Point(5, 257), new Point(123, 322), new Point(110, 286)));
-            holdem.Add(7, fcdSeven);
+            List<PanelPosition> holdemSeven = new List<PanelPosition>();
+            holdemSeven.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
+            holdemSeven.Add(new PanelPosition(new Point(673, 106), new Point(633, 193), new Point(650, 170)));
+            holdemSeven.Add(new PanelPosition(new Point(673, 257), new Point(565, 322), new Point(650, 300)));
+            holdemSeven.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
+            holdemSeven.Add(new PanelPosition(new Point(342, 413), new Point(339, 389), new Point(447, 441)));
+            holdemSeven.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
+            holdemSeven.Add(new PanelPosition(new Point(5, 257), new Point(123, 322), new Point(110, 286)));
+            holdem.Add(7, holdemSeven);
 
-            List<PanelPosition> fcdEight = new List<PanelPosition>();
-            fcdEight.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
-            fcdEight.Add(new PanelPosition(new Point(673, 106), new Point(633, 193), new Point(650, 170)));
-            fcdEight.Add(new PanelPosition(new Point(673, 257), new Point(565, 322), new Point(650, 300)));
-            fcdEight.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
-            fcdEight.Add(new PanelPosition(new Point(342, 413), new Point(339, 389), new Point(447, 441)));
-            fcdEight.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
-            fcdEight.Add(new PanelPosition(new Point(5, 257), new Point(123, 322), new Point(110, 286)));
-            fcdEight.Add(new PanelPosition(new Point(5, 113), new Point(82, 200), new Point(130, 180)));
-            holdem.Add(8, fcdEight);
+            List<PanelPosition> holdemEight = new List<PanelPosition>();
+            holdemEight.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
+            holdemEight.Add(new PanelPosition(new Point(673, 106), new Point(633, 193), new Point(650, 170)));
+            holdemEight.Add(new PanelPosition(new Point(673, 257), new Point(565, 322), new Point(650, 300)));
+            holdemEight.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
+            holdemEight.Add(new PanelPosition(new Point(342, 413), new Point(339, 389), new Point(447, 441)));
+            holdemEight.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
+            holdemEight.Add(new PanelPosition(new Point(5, 257), new Point(123, 322), new Point(110, 286)));
+            holdemEight.Add(new PanelPosition(new Point(5, 113), new Point(82, 200), new Point(130, 180)));
+            holdem.Add(8, holdemEight);
 
-            List<PanelPosition> fcdNine = new List<PanelPosition>();
-            fcdNine.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
-            fcdNine.Add(new PanelPosition(new Point(673, 106), new Point(633, 193), new Point(650, 170)));
-            fcdNine.Add(new PanelPosition(new Point(673, 257), new Point(565, 322), new Point(650, 300)));
-            fcdNine.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
-            fcdNine.Add(new PanelPosition(new Point(342, 413), new Point(339, 389), new Point(447, 441)));
-            fcdNine.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
-            fcdNine.Add(new PanelPosition(new Point(5, 257), new Point(123, 322), new Point(110, 286)));
-            fcdNine.Add(new PanelPosition(new Point(5, 113), new Point(82, 200), new Point(130, 180)));
-            fcdNine.Add(new PanelPosition(new Point(144, 23), new Point(141, 113), new Point(110, 90)));
-            holdem.Add(9, fcdNine);
+            List<PanelPosition> holdemNine = new List<PanelPosition>();
+            holdemNine.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
+            holdemNine.Add(new PanelPosition(new Point(673, 106), new Point(633, 193), new Point(650, 170)));
+            holdemNine.Add(new PanelPosition(new Point(673, 257), new Point(565, 322), new Point(650, 300)));
+            holdemNine.Add(new PanelPosition(new Point(528, 397), new Point(528, 375), new Point(650, 410)));
+            holdemNine.Add(new PanelPosition(new Point(342, 413), new Point(339, 389), new Point(447, 441)));
+            holdemNine.Add(new PanelPosition(new Point(144, 397), new Point(144, 375), new Point(248, 426)));
+            holdemNine.Add(new PanelPosition(new Point(5, 257), new Point(123, 322), new Point(110, 286)));
+            holdemNine.Add(new PanelPosition(new Point(5, 113), new Point(82, 200), new Point(130, 180)));
+            holdemNine.Add(new PanelPosition(new Point(144, 23), new Point(141, 113), new Point(110, 90)));
+            holdem.Add(9, holdemNine);
 
             List<PanelPosition> holdemTen = new List<PanelPosition>();
             holdemTen.Add(new PanelPosition(new Point(528, 23), new Point(528, 113), new Point(650, 90)));
@@ -1052,43 +1052,43 @@ namespace PokerHands
             // Hold'em has layouts for 2 to 10 players.
             panelPositions.Add(GameType.HoldEm, holdem);
 
-            Dictionary<int, List<PanelPosition>> payFive = new Dictionary<int, List<PanelPosition>>();
-            List<PanelPosition> payFiveTwo = new List<PanelPosition>();
-            payFiveTwo.Add(new PanelPosition(new Point(615, 195), new Point(525, 280), new Point(760, 285)));
-            payFiveTwo.Add(new PanelPosition(new Point(0, 195), new Point(160, 280), new Point(10, 280)));
-            payFive.Add(2, payFiveTwo);
+            Dictionary<int, List<PanelPosition>> fiveCardDraw = new Dictionary<int, List<PanelPosition>>();
+            List<PanelPosition> fiveCardDrawTwo = new List<PanelPosition>();
+            fiveCardDrawTwo.Add(new PanelPosition(new Point(615, 195), new Point(525, 280), new Point(760, 285)));
+            fiveCardDrawTwo.Add(new PanelPosition(new Point(0, 195), new Point(160, 280), new Point(10, 280)));
+            fiveCardDraw.Add(2, fiveCardDrawTwo);
 
-            List<PanelPosition> payFiveThree = new List<PanelPosition>();
-            payFiveThree.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
-            payFiveThree.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
-            payFiveThree.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(160, 470)));
-            payFive.Add(3, payFiveThree);
+            List<PanelPosition> fiveCardDrawThree = new List<PanelPosition>();
+            fiveCardDrawThree.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
+            fiveCardDrawThree.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
+            fiveCardDrawThree.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(160, 470)));
+            fiveCardDraw.Add(3, fiveCardDrawThree);
 
-            List<PanelPosition> payFiveFour = new List<PanelPosition>();
-            payFiveFour.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
-            payFiveFour.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
-            payFiveFour.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(160, 470)));
-            payFiveFour.Add(new PanelPosition(new Point(144, 23), new Point(141, 130), new Point(160, 100)));
-            payFive.Add(4, payFiveFour);
+            List<PanelPosition> fiveCardDrawFour = new List<PanelPosition>();
+            fiveCardDrawFour.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
+            fiveCardDrawFour.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
+            fiveCardDrawFour.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(160, 470)));
+            fiveCardDrawFour.Add(new PanelPosition(new Point(144, 23), new Point(141, 130), new Point(160, 100)));
+            fiveCardDraw.Add(4, fiveCardDrawFour);
 
-            List<PanelPosition> payFiveFive = new List<PanelPosition>();
-            payFiveFive.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
-            payFiveFive.Add(new PanelPosition(new Point(615, 195), new Point(525, 280), new Point(760, 285)));
-            payFiveFive.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
-            payFiveFive.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(10, 280)));
-            payFiveFive.Add(new PanelPosition(new Point(0, 195), new Point(160, 280), new Point(160, 100)));
-            payFive.Add(5, payFiveFive);
+            List<PanelPosition> fiveCardDrawFive = new List<PanelPosition>();
+            fiveCardDrawFive.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
+            fiveCardDrawFive.Add(new PanelPosition(new Point(615, 195), new Point(525, 280), new Point(760, 285)));
+            fiveCardDrawFive.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
+            fiveCardDrawFive.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(10, 280)));
+            fiveCardDrawFive.Add(new PanelPosition(new Point(0, 195), new Point(160, 280), new Point(160, 100)));
+            fiveCardDraw.Add(5, fiveCardDrawFive);
 
-            List<PanelPosition> payFiveSix = new List<PanelPosition>();
-            payFiveSix.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
-            payFiveSix.Add(new PanelPosition(new Point(615, 195), new Point(525, 280), new Point(760, 285)));
-            payFiveSix.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
-            payFiveSix.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(160, 470)));
-            payFiveSix.Add(new PanelPosition(new Point(0, 195), new Point(160, 280), new Point(10, 280)));
-            payFiveSix.Add(new PanelPosition(new Point(144, 23), new Point(141, 130), new Point(160, 100)));
-            payFive.Add(6, payFiveSix);
+            List<PanelPosition> fiveCardDrawSix = new List<PanelPosition>();
+            fiveCardDrawSix.Add(new PanelPosition(new Point(528, 23), new Point(528, 130), new Point(520, 100)));
+            fiveCardDrawSix.Add(new PanelPosition(new Point(615, 195), new Point(525, 280), new Point(760, 285)));
+            fiveCardDrawSix.Add(new PanelPosition(new Point(528, 390), new Point(528, 370), new Point(520, 470)));
+            fiveCardDrawSix.Add(new PanelPosition(new Point(144, 390), new Point(141, 370), new Point(160, 470)));
+            fiveCardDrawSix.Add(new PanelPosition(new Point(0, 195), new Point(160, 280), new Point(10, 280)));
+            fiveCardDrawSix.Add(new PanelPosition(new Point(144, 23), new Point(141, 130), new Point(160, 100)));
+            fiveCardDraw.Add(6, fiveCardDrawSix);
             // Five card draw has layouts for 2 to 6 players.
-            panelPositions.Add(GameType.FiveCardDraw, payFive);
+            panelPositions.Add(GameType.FiveCardDraw, fiveCardDraw);
 
             Dictionary<int, List<PanelPosition>> badugi = new Dictionary<int, List<PanelPosition>>();
             List<PanelPosition> badugiNine = new List<PanelPosition>();
@@ -1162,7 +1162,7 @@ namespace PokerHands
             panelPositions.Add(GameType.Badugi, badugi);
             // Triple draw shares the same dictionary instance as five card draw, so a change to
             // either layout set affects both.
-            panelPositions.Add(GameType.DeuceToSevenTripleDraw, payFive);
+            panelPositions.Add(GameType.DeuceToSevenTripleDraw, fiveCardDraw);
         }
 
         public HandInformation HandInformation

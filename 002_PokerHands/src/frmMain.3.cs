@@ -245,17 +245,17 @@ namespace PokerHands
 
 			// The radio button picks which grouping column the query groups by. The query template
 			// uses it in three placeholders.
-			string handing = "";
+			string groupColumn = "";
 			if (radFCDStartingHandsStartingHands.Checked)
-				handing = "hand_group_pd";
+				groupColumn = "hand_group_pd";
 			else
-				handing = "hand_group_ad";
+				groupColumn = "hand_group_ad";
 
 			ColumnSelections["FCDStartingHands"].ApplySelection();
 			DbCommand comm = DatabaseConnection.CreateCommand(
 				String.Format(
 					ColumnSelections["FCDStartingHands"].SelectQuery,
-					handing, handing, handing));
+					groupColumn, groupColumn, groupColumn));
 			DbDataReader reader = comm.ExecuteReader();
 			ColumnSelections["FCDStartingHands"].FillDGV(reader);
 			ColumnSelections["FCDStartingHands"].DGV.AutoResizeColumns(
@@ -271,16 +271,16 @@ namespace PokerHands
 				// Cell 0 holds the position and must be boxed as short, or the cast throws.
 				short position = (short)
 					dgvFCDPositions.SelectedRows[0].Cells[0].Value;
-				string handing = "";
+				string groupColumn = "";
 				if (radFCDPositionsStartingHands.Checked)
-					handing = "hand_group_pd";
+					groupColumn = "hand_group_pd";
 				else
-					handing = "hand_group_ad";
+					groupColumn = "hand_group_ad";
 				ColumnSelections["FCDPositionsStartingHands"].ApplySelection();
 				DbCommand comm = DatabaseConnection.CreateCommand(
 					String.Format(
 						ColumnSelections["FCDPositionsStartingHands"].SelectQuery,
-						handing, position, handing, handing));
+						groupColumn, position, groupColumn, groupColumn));
 				DbDataReader reader = comm.ExecuteReader();
 				ColumnSelections["FCDPositionsStartingHands"].FillDGV(reader);
 				ColumnSelections["FCDPositionsStartingHands"].DGV.AutoResizeColumns(
@@ -307,16 +307,16 @@ namespace PokerHands
 				// draw, which have no final hand: group 0 (none stored) lists no hands for them.
 				int handGroup =
 					dgvFCDPositionsStartingHands.SelectedRows[0].Cells[0].Value as int? ?? 0;
-				string handing = "";
+				string groupColumn = "";
 				if (radFCDPositionsStartingHands.Checked)
-					handing = "hand_group_pd";
+					groupColumn = "hand_group_pd";
 				else
-					handing = "hand_group_ad";
+					groupColumn = "hand_group_ad";
 				ColumnSelections["FCDPositionsHands"].ApplySelection();
 				DbCommand comm = DatabaseConnection.CreateCommand(
 					String.Format(
 						ColumnSelections["FCDPositionsHands"].SelectQuery, 
-						position, handing, handGroup));
+						position, groupColumn, handGroup));
 				DbDataReader reader = comm.ExecuteReader();
 				ColumnSelections["FCDPositionsHands"].FillDGV(reader);
 				ColumnSelections["FCDPositionsHands"].DGV.AutoResizeColumns(
@@ -340,16 +340,16 @@ namespace PokerHands
 				// Cell 0 is an int here too, or DBNull: group 0 then lists no hands.
 				int handGroup =
 					dgvFCDStartingHands.SelectedRows[0].Cells[0].Value as int? ?? 0;
-				string handing = "";
+				string groupColumn = "";
 				if (radFCDStartingHandsStartingHands.Checked)
-					handing = "hand_group_pd";
+					groupColumn = "hand_group_pd";
 				else
-					handing = "hand_group_ad";
+					groupColumn = "hand_group_ad";
 				ColumnSelections["FCDStartingHandsHands"].ApplySelection();
 				DbCommand comm = DatabaseConnection.CreateCommand(
 					String.Format(
 						ColumnSelections["FCDStartingHandsHands"].SelectQuery,
-						handing, handGroup));
+						groupColumn, handGroup));
 				DbDataReader reader = comm.ExecuteReader();
 				ColumnSelections["FCDStartingHandsHands"].FillDGV(reader);
 				ColumnSelections["FCDStartingHandsHands"].DGV.AutoResizeColumns(

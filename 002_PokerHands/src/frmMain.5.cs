@@ -910,7 +910,7 @@ namespace PokerHands
         #region TEST
         private void testToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Thread t = new Thread(lulz);
+            Thread t = new Thread(sendSampleHandToHud);
             t.Start();
         }
         #endregion

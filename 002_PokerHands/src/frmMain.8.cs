@@ -147,7 +147,7 @@ namespace PokerHands
         }
 
 
-        private void lulz()
+        private void sendSampleHandToHud()
         {
             // Builds one Hold'em ring hand on a 9-seat table with four players in seats 4, 5, 6
             // and 8, then passes it to the import notification. Only the first player is marked as

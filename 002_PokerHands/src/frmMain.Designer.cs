@@ -248,9 +248,7 @@ namespace PokerHands
             cashGamesSessionsGraphPane.YAxis.Scale.FontSpec.Size = 12;
             cashGamesSessionsGraphPane.YAxis.Scale.MagAuto = false;
             cashGamesSessionsGraphPane.YAxis.Scale.FormatAuto = false;
-            cashGamesSessionsGraphPane.IsFontsScaled = false;
 
-            cashGamesSessionsGraphPane.YAxis.Scale.MagAuto = false;
             cashGamesSessionsGraphPane.XAxis.Scale.MagAuto = false;
             cashGamesSessionsGraphPane.XAxis.Scale.MinAuto = false;
             cashGamesSessionsGraphPane.XAxis.Scale.MaxAuto = false;
@@ -301,10 +299,10 @@ namespace PokerHands
                   "WHERE hp.session_id=" + id + " AND hp.player_id=" + frmMain._config.BrowsedPlayerID + " " +
                   "ORDER BY h.timestamp ASC";
                 fDataReader = frmMain.DatabaseConnection.SelectQuery(sql);
-                ZedGraph.GraphPane cashGamesSessionsGraphPane = this.zgBadugiSessions.GraphPane;
-                cashGamesSessionsGraphPane.CurveList.Clear();
+                ZedGraph.GraphPane badugiSessionsGraphPane = this.zgBadugiSessions.GraphPane;
+                badugiSessionsGraphPane.CurveList.Clear();
 
-                ZedGraph.PointPairList cashGamesSessionsPointPairList = new ZedGraph.PointPairList();
+                ZedGraph.PointPairList badugiSessionsPointPairList = new ZedGraph.PointPairList();
                 if (fDataReader.HasRows)
                 {
                     fDataReader.Read();
@@ -316,9 +314,9 @@ namespace PokerHands
                     {
                         x += 1;
                         y1 += (double)(decimal)fDataReader["netwon"];
-                        cashGamesSessionsPointPairList.Add(x, y1);
+                        badugiSessionsPointPairList.Add(x, y1);
                     } while (fDataReader.Read());
-                    cashGamesSessionsGraphPane.AddCurve("", cashGamesSessionsPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
+                    badugiSessionsGraphPane.AddCurve("", badugiSessionsPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
 
                     /*  Update the scaling for this graph so all points
                     *  from the first one (x='1') will be displayed.
@@ -330,8 +328,8 @@ namespace PokerHands
                     *  any of the point symbols that are on the very first and
                     *  last point.
                     */
-                    cashGamesSessionsGraphPane.XAxis.Scale.Min = ((ZedGraph.PointPairBase)cashGamesSessionsGraphPane.CurveList[0].Points[0]).X;
-                    cashGamesSessionsGraphPane.XAxis.Scale.Max = ((ZedGraph.PointPairBase)cashGamesSessionsGraphPane.CurveList[0].Points[cashGamesSessionsGraphPane.CurveList[0].Points.Count - 1]).X;
+                    badugiSessionsGraphPane.XAxis.Scale.Min = ((ZedGraph.PointPairBase)badugiSessionsGraphPane.CurveList[0].Points[0]).X;
+                    badugiSessionsGraphPane.XAxis.Scale.Max = ((ZedGraph.PointPairBase)badugiSessionsGraphPane.CurveList[0].Points[badugiSessionsGraphPane.CurveList[0].Points.Count - 1]).X;
                 };
                 fDataReader.Dispose();
 
@@ -363,31 +361,29 @@ namespace PokerHands
                   "WHERE hp.session_id=" + id + " AND hp.player_id=" + frmMain._config.BrowsedPlayerID + " " +
                   "ORDER BY h.timestamp ASC";
                 fDataReader = frmMain.DatabaseConnection.SelectQuery(sql);
-                ZedGraph.GraphPane cashGamesSessionsGraphPane = this.zgFCDSessions.GraphPane;
+                ZedGraph.GraphPane fcdSessionsGraphPane = this.zgFCDSessions.GraphPane;
 
-                cashGamesSessionsGraphPane.XAxis.Title.IsVisible = false;
-                cashGamesSessionsGraphPane.YAxis.Title.IsVisible = false;
+                fcdSessionsGraphPane.XAxis.Title.IsVisible = false;
+                fcdSessionsGraphPane.YAxis.Title.IsVisible = false;
 
-                cashGamesSessionsGraphPane.IsFontsScaled = false;
-                cashGamesSessionsGraphPane.Title.FontSpec.Size = 4;
-                cashGamesSessionsGraphPane.Title.Text = " ";
+                fcdSessionsGraphPane.IsFontsScaled = false;
+                fcdSessionsGraphPane.Title.FontSpec.Size = 4;
+                fcdSessionsGraphPane.Title.Text = " ";
 
-                cashGamesSessionsGraphPane.YAxis.Scale.Format = "$0.00";
-                cashGamesSessionsGraphPane.XAxis.Scale.FontSpec.Size = 12;
-                cashGamesSessionsGraphPane.YAxis.Scale.FontSpec.Size = 12;
-                cashGamesSessionsGraphPane.YAxis.Scale.MagAuto = false;
-                cashGamesSessionsGraphPane.YAxis.Scale.FormatAuto = false;
-                cashGamesSessionsGraphPane.IsFontsScaled = false;
+                fcdSessionsGraphPane.YAxis.Scale.Format = "$0.00";
+                fcdSessionsGraphPane.XAxis.Scale.FontSpec.Size = 12;
+                fcdSessionsGraphPane.YAxis.Scale.FontSpec.Size = 12;
+                fcdSessionsGraphPane.YAxis.Scale.MagAuto = false;
+                fcdSessionsGraphPane.YAxis.Scale.FormatAuto = false;
 
-                cashGamesSessionsGraphPane.YAxis.Scale.MagAuto = false;
-                cashGamesSessionsGraphPane.XAxis.Scale.MagAuto = false;
-                cashGamesSessionsGraphPane.XAxis.Scale.MinAuto = false;
-                cashGamesSessionsGraphPane.XAxis.Scale.MaxAuto = false;
+                fcdSessionsGraphPane.XAxis.Scale.MagAuto = false;
+                fcdSessionsGraphPane.XAxis.Scale.MinAuto = false;
+                fcdSessionsGraphPane.XAxis.Scale.MaxAuto = false;
 
 
-                cashGamesSessionsGraphPane.CurveList.Clear();
+                fcdSessionsGraphPane.CurveList.Clear();
 
-                ZedGraph.PointPairList cashGamesSessionsPointPairList = new ZedGraph.PointPairList();
+                ZedGraph.PointPairList fcdSessionsPointPairList = new ZedGraph.PointPairList();
                 if (fDataReader.HasRows)
                 {
                     fDataReader.Read();
@@ -399,9 +395,9 @@ namespace PokerHands
                     {
                         x += 1;
                         y1 += (double)(decimal)fDataReader["netwon"];
-                        cashGamesSessionsPointPairList.Add(x, y1);
+                        fcdSessionsPointPairList.Add(x, y1);
                     } while (fDataReader.Read());
-                    cashGamesSessionsGraphPane.AddCurve("", cashGamesSessionsPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
+                    fcdSessionsGraphPane.AddCurve("", fcdSessionsPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
 
                     /*  Update the scaling for this graph so all points
                     *  from the first one (x='1') will be displayed.
@@ -413,12 +409,12 @@ namespace PokerHands
                     *  any of the point symbols that are on the very first and
                     *  last point.
                     */
-                    cashGamesSessionsGraphPane.XAxis.Scale.Min = ((ZedGraph.PointPairBase)cashGamesSessionsGraphPane.CurveList[0].Points[0]).X;
-                    cashGamesSessionsGraphPane.XAxis.Scale.Max = ((ZedGraph.PointPairBase)cashGamesSessionsGraphPane.CurveList[0].Points[cashGamesSessionsGraphPane.CurveList[0].Points.Count - 1]).X;
+                    fcdSessionsGraphPane.XAxis.Scale.Min = ((ZedGraph.PointPairBase)fcdSessionsGraphPane.CurveList[0].Points[0]).X;
+                    fcdSessionsGraphPane.XAxis.Scale.Max = ((ZedGraph.PointPairBase)fcdSessionsGraphPane.CurveList[0].Points[fcdSessionsGraphPane.CurveList[0].Points.Count - 1]).X;
                 };
                 fDataReader.Dispose();
-                cashGamesSessionsGraphPane.Chart.Fill = new ZedGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.LightGoldenrodYellow, 45.0f);
-                cashGamesSessionsGraphPane.Fill = new ZedGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.FromArgb(220, 220, 255), 45.0f);
+                fcdSessionsGraphPane.Chart.Fill = new ZedGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.LightGoldenrodYellow, 45.0f);
+                fcdSessionsGraphPane.Fill = new ZedGraph.Fill(System.Drawing.Color.White, System.Drawing.Color.FromArgb(220, 220, 255), 45.0f);
 
 
                 this.zgFCDSessions.AxisChange();
@@ -539,20 +535,20 @@ namespace PokerHands
 
         private void fillBadugiGraph()
         {
-            ZedGraph.GraphPane FCDGraph = zgBadugiGraph.GraphPane;
-            FCDGraph.CurveList.Clear();
-            FCDGraph.Title.Text = " ";
-            FCDGraph.XAxis.Title.Text = "Number of hands played";
-            FCDGraph.YAxis.Title.Text = "Money Won ($)";
-            FCDGraph.IsFontsScaled = false;
-            FCDGraph.XAxis.Scale.MagAuto = false;
-            FCDGraph.YAxis.Scale.MagAuto = false;
+            ZedGraph.GraphPane badugiGraph = zgBadugiGraph.GraphPane;
+            badugiGraph.CurveList.Clear();
+            badugiGraph.Title.Text = " ";
+            badugiGraph.XAxis.Title.Text = "Number of hands played";
+            badugiGraph.YAxis.Title.Text = "Money Won ($)";
+            badugiGraph.IsFontsScaled = false;
+            badugiGraph.XAxis.Scale.MagAuto = false;
+            badugiGraph.YAxis.Scale.MagAuto = false;
 
             // Fill the axis background with a gradient
-            FCDGraph.Chart.Fill = new ZedGraph.Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
+            badugiGraph.Chart.Fill = new ZedGraph.Fill(Color.White, Color.LightGoldenrodYellow, 45.0f);
 
             // Fill the pane background with a color gradient
-            FCDGraph.Fill = new ZedGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
+            badugiGraph.Fill = new ZedGraph.Fill(Color.White, Color.FromArgb(220, 220, 255), 45.0f);
 
             // check database connection
             if (frmMain.DatabaseConnection == null || !frmMain.DatabaseConnection.IsOpen()) return;
@@ -567,20 +563,20 @@ namespace PokerHands
 
             if (reader != null)
             {
-                ZedGraph.PointPairList FCDPointPairList = new ZedGraph.PointPairList();
-                int FCDX = 0;
-                double FCDRunTot = 0.0;
+                ZedGraph.PointPairList badugiPointPairList = new ZedGraph.PointPairList();
+                int badugiX = 0;
+                double badugiRunTot = 0.0;
                 // add our database list to our graph points
                 while (reader.Read())
                 {
-                    FCDRunTot += (double)(decimal)reader["netwon"];
-                    FCDPointPairList.Add((double)FCDX, FCDRunTot);
-                    FCDX++;
+                    badugiRunTot += (double)(decimal)reader["netwon"];
+                    badugiPointPairList.Add((double)badugiX, badugiRunTot);
+                    badugiX++;
                 };
                 reader.Dispose();
 
-                FCDGraph.AddCurve("", FCDPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
-                FCDGraph.CurveList[0].Label.IsVisible = false;
+                badugiGraph.AddCurve("", badugiPointPairList, System.Drawing.Color.Green, ZedGraph.SymbolType.None);
+                badugiGraph.CurveList[0].Label.IsVisible = false;
 
                 zgBadugiGraph.AxisChange();
             };
