@@ -87,8 +87,6 @@ namespace PokerHands
 
             pane.YAxis.Scale.MagAuto=false;
             pane.YAxis.Scale.FormatAuto=false;
-            pane.IsFontsScaled=false;
-            pane.YAxis.Scale.MagAuto=false;
             pane.XAxis.Scale.MagAuto=false;
 
             // Automatic X range is disabled here, and the fill methods set Min and Max from their
@@ -142,8 +140,6 @@ namespace PokerHands
 
             pane.YAxis.Scale.MagAuto=false;
             pane.YAxis.Scale.FormatAuto=false;
-            pane.IsFontsScaled=false;
-            pane.YAxis.Scale.MagAuto=false;
             pane.XAxis.Scale.MagAuto=false;
 
             pane.XAxis.Scale.MinAuto=false;
@@ -490,8 +486,6 @@ namespace PokerHands
 
             pane.YAxis.Scale.MagAuto = false;
             pane.YAxis.Scale.FormatAuto = false;
-            pane.IsFontsScaled = false;
-            pane.YAxis.Scale.MagAuto = false;
             pane.XAxis.Scale.MagAuto = false;
 
             pane.XAxis.Scale.MinAuto = false;
