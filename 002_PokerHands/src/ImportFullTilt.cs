@@ -157,13 +157,13 @@ namespace PokerHands
         /// </summary>
         private void DeadBlind(Match match, Dictionary<string, PokerPlayer> pokerPlayers, HandInformation hi)
         {
-            decimal ante = decimal.Parse(match.Groups["dead_blind"].Value, _culture.NumberFormat);
+            decimal dead_blind = decimal.Parse(match.Groups["dead_blind"].Value, _culture.NumberFormat);
             string player_name = match.Groups["player_name"].Value;
             PokerPlayer tp = pokerPlayers[player_name];
             tp.DB = true;
-            tp.bet += ante;
-            tp.money -= ante;
-            hi.hand_pot += ante;
+            tp.bet += dead_blind;
+            tp.money -= dead_blind;
+            hi.hand_pot += dead_blind;
             tp.active = true;
         }
 

@@ -12,8 +12,8 @@ namespace PokerHands
     {
         /// <summary>
         /// One pass over Log in file order. Every card and flag assignment depends on what earlier
-        /// lines set up: seated players, the current draw round and the showdown flag. Reordering
-        /// or filtering lines would put cards into the wrong round.
+        /// lines set up: seated players, the current draw round and the starting-hand flag.
+        /// Reordering or filtering lines would put cards into the wrong round.
         /// </summary>
         public override void GetInitialConditions()
         {
@@ -32,7 +32,7 @@ namespace PokerHands
             short badugiDrawType = 0;
             // Used only by five-card draw. It becomes true at the first dealt-to or draw line.
             // After that, dealt-to lines hold after-draw cards rather than the starting hand.
-            bool showdown = false;
+            bool startingHandRead = false;
 
             for (int j = 0; j < Log.Length; j++)
             {
@@ -414,7 +414,7 @@ namespace PokerHands
                         // A draw of unknown cards only flips the flag. Any later dealt-to line is
                         // then treated as an after-draw hand.
                         if (RegexFullTilt.regFCDDiscardUnknown.IsMatch(line))
-                        { showdown = true; }
+                        { startingHandRead = true; }
                         else if ((m = RegexFullTilt.regFCDDealtTo.Match(line)).Success)
                         {
                             string playerName = m.Groups["player_name"].Value;
@@ -422,9 +422,9 @@ namespace PokerHands
                             // The first dealt-to line before any draw is taken as the hero's
                             // starting hand. Every later one, including the hero's after the draw,
                             // fills the _ad slots.
-                            if (!showdown)
+                            if (!startingHandRead)
                             {
-                                showdown = true;
+                                startingHandRead = true;
                                 PokerPlayers[playerName].hero = true;
                                 PokerPlayers[playerName].hole1 = m.Groups["hand_hole1"].Value;
                                 PokerPlayers[playerName].hole2 = m.Groups["hand_hole2"].Value;
@@ -446,7 +446,7 @@ namespace PokerHands
                             // Only the hero's starting cards are known, so standing pat copies
                             // cards only for the hero. Other players' _ad slots are left
                             // untouched.
-                            showdown = true;
+                            startingHandRead = true;
                             string playerName = m.Groups["player_name"].Value;
                             if (PokerPlayers[playerName].hero)
                             {
@@ -462,7 +462,7 @@ namespace PokerHands
                         {
                             // Same as badugi: copy the five starting cards into _ad, then blank
                             // the first slot holding each discarded card.
-                            showdown = true;
+                            startingHandRead = true;
                             string playerName = m.Groups["player_name"].Value;
                             string discardedCards = m.Groups["discarded_cards"].Value;
                             string[] cardArray = discardedCards.Split(new char[] { ' ' });
@@ -492,7 +492,7 @@ namespace PokerHands
                         {
                             // New cards fill the empty _ad slots left by the discard line, in slot
                             // order.
-                            showdown = true;
+                            startingHandRead = true;
                             string playerName = m.Groups["player_name"].Value;
                             string newCardArray = m.Groups["new_cards"].Value;
                             string[] cardArray = newCardArray.Split(new char[] { ' ' });
@@ -829,7 +829,7 @@ namespace PokerHands
         public override void nativeLogToFTP()
         {
             Match m;
-            bool showdown = false;
+            bool drawHeaderShown = false;
 
             // The list is filled only while empty, so calling this again does not duplicate the
             // lines.
@@ -941,10 +941,10 @@ namespace PokerHands
                         }
                         else if ((m = RegexFullTilt.regFCDStandPat.Match(Log[j])).Success)
                         {
-                            if (!showdown)
+                            if (!drawHeaderShown)
                             {
                                 _frmHandPlayback.lstVerbose.Items.Add("*** DRAW ***");
-                                showdown = true;
+                                drawHeaderShown = true;
                             }
 
                             string playerName = m.Groups["player_name"].Value;
@@ -952,10 +952,10 @@ namespace PokerHands
                         }
                         else if ((m = RegexFullTilt.regFCDDiscardUnknown.Match(Log[j])).Success)
                         {
-                            if (!showdown)
+                            if (!drawHeaderShown)
                             {
                                 _frmHandPlayback.lstVerbose.Items.Add("*** DRAW ***");
-                                showdown = true;
+                                drawHeaderShown = true;
                             }
 
                             string playerName = m.Groups["player_name"].Value;
@@ -966,10 +966,10 @@ namespace PokerHands
                         }
                         else if ((m = RegexFullTilt.regFCDDiscardKnown.Match(Log[j])).Success)
                         {
-                            if (!showdown)
+                            if (!drawHeaderShown)
                             {
                                 _frmHandPlayback.lstVerbose.Items.Add("*** DRAW ***");
-                                showdown = true;
+                                drawHeaderShown = true;
                             }
 
                             string playerName = m.Groups["player_name"].Value;
