@@ -67,8 +67,7 @@ namespace PokerHands
 
 				if (ds.Tables.Count > 0)
 				{
-					DataTable data = ds.Tables[0];
-					return data;
+					return ds.Tables[0];
 				}
 
 				return null;

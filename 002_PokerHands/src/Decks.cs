@@ -230,7 +230,7 @@ namespace PokerHands
 
         public override bool Equals(object obj)
         {
-            if (obj is Deck && obj != null)
+            if (obj is Deck)
             {
                 Deck d = (Deck)obj;
 

@@ -94,8 +94,7 @@ namespace PokerHands
                 // A fresh dictionary, so positions changed by dragging never alter the configured
                 // positions.
                 seatPos = new Dictionary<int, Vector2f>();
-                var pstar = tmpSeatPos[maxSeats];
-                foreach (var pair in pstar)
+                foreach (var pair in tmpSeatPos[maxSeats])
                 {
                     seatPos.Add(pair.Key, new Vector2f(pair.Value.x, pair.Value.y));
                 }

@@ -165,10 +165,9 @@ namespace PokerHands
 			cmdRingHand.Parameters.Add(par_seh_limit_id);
 			DbParameter par_seh_table_id = MainDatabaseConnection.CreateParameter("@ptable_id", System.Data.DbType.Int32, 0);
 			cmdRingHand.Parameters.Add(par_seh_table_id);
-			// dt is read once only to give the timestamp parameter its type. Each hand's own time
+			// The current time only gives the timestamp parameter its type. Each hand's own time
 			// must be assigned before executing.
-			DateTime dt = DateTime.Now;
-			DbParameter par_seh_handtimestamp = MainDatabaseConnection.CreateParameter("@ptimestamp", DbType.DateTime, dt);
+			DbParameter par_seh_handtimestamp = MainDatabaseConnection.CreateParameter("@ptimestamp", DbType.DateTime, DateTime.Now);
 			cmdRingHand.Parameters.Add(par_seh_handtimestamp);
 			DbParameter par_seh_external_id = MainDatabaseConnection.CreateParameter("@pexternal_id", DbType.String, "");
 			cmdRingHand.Parameters.Add(par_seh_external_id);

@@ -1652,14 +1652,14 @@ namespace PokerHands
                 hi.structure_id = 1;
                 // For No Limit and Pot Limit, the stakes are the blinds and the big bet is twice
                 // the big blind. For example, 0.5/1 gives sb 0.5, bb 1 and bbet 2.
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Hold'em Pot Limit"))
             {
                 hi.gameType = GameType.HoldEm;
                 hi.hand_structure = "Pot Limit";
                 hi.structure_id = 2;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Hold'em Limit"))
             {
@@ -1670,22 +1670,22 @@ namespace PokerHands
                 // are taken as half of each. For example, 2/4 gives sbet 2, bbet 4, sb 1 and bb 2.
                 hi.hand_limit_bbet = hi.hand_limit_bb;
                 hi.hand_limit_sbet = hi.hand_limit_sb;
-                hi.hand_limit_bb = hi.hand_limit_bb / ((decimal)20 / 10);
-                hi.hand_limit_sb = hi.hand_limit_sb / ((decimal)20 / 10);
+                hi.hand_limit_bb = hi.hand_limit_bb / 2m;
+                hi.hand_limit_sb = hi.hand_limit_sb / 2m;
             }
             else if (hi.hand_structure.Contains("5 Card Draw No Limit"))
             {
                 hi.gameType = GameType.FiveCardDraw;
                 hi.hand_structure = "No Limit";
                 hi.structure_id = 1;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("5 Card Draw Pot Limit"))
             {
                 hi.gameType = GameType.FiveCardDraw;
                 hi.hand_structure = "Pot Limit";
                 hi.structure_id = 2;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("5 Card Draw Limit"))
             {
@@ -1694,8 +1694,8 @@ namespace PokerHands
                 hi.structure_id = 3;
                 hi.hand_limit_bbet = hi.hand_limit_bb;
                 hi.hand_limit_sbet = hi.hand_limit_sb;
-                hi.hand_limit_bb = hi.hand_limit_bb / ((decimal)20 / 10);
-                hi.hand_limit_sb = hi.hand_limit_sb / ((decimal)20 / 10);
+                hi.hand_limit_bb = hi.hand_limit_bb / 2m;
+                hi.hand_limit_sb = hi.hand_limit_sb / 2m;
             }
             else if (hi.hand_structure.Contains("Badugi Limit"))
             {
@@ -1704,22 +1704,22 @@ namespace PokerHands
                 hi.structure_id = 3;
                 hi.hand_limit_bbet = hi.hand_limit_bb;
                 hi.hand_limit_sbet = hi.hand_limit_sb;
-                hi.hand_limit_bb = hi.hand_limit_bb / ((decimal)20 / 10);
-                hi.hand_limit_sb = hi.hand_limit_sb / ((decimal)20 / 10);
+                hi.hand_limit_bb = hi.hand_limit_bb / 2m;
+                hi.hand_limit_sb = hi.hand_limit_sb / 2m;
             }
             else if (hi.hand_structure.Contains("Badugi Pot Limit"))
             {
                 hi.gameType = GameType.Badugi;
                 hi.hand_structure = "Pot Limit";
                 hi.structure_id = 2;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Badugi No Limit"))
             {
                 hi.gameType = GameType.Badugi;
                 hi.hand_structure = "No Limit";
                 hi.structure_id = 1;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Triple Draw 2-7 Lowball Limit"))
             {
@@ -1728,22 +1728,22 @@ namespace PokerHands
                 hi.structure_id = 3;
                 hi.hand_limit_bbet = hi.hand_limit_bb;
                 hi.hand_limit_sbet = hi.hand_limit_sb;
-                hi.hand_limit_bb = hi.hand_limit_bb / ((decimal)20 / 10);
-                hi.hand_limit_sb = hi.hand_limit_sb / ((decimal)20 / 10);
+                hi.hand_limit_bb = hi.hand_limit_bb / 2m;
+                hi.hand_limit_sb = hi.hand_limit_sb / 2m;
             }
             else if (hi.hand_structure.Contains("Triple Draw 2-7 Lowball Pot Limit"))
             {
                 hi.gameType = GameType.DeuceToSevenTripleDraw;
                 hi.hand_structure = "Pot Limit";
                 hi.structure_id = 2;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Triple Draw 2-7 Lowball No Limit"))
             {
                 hi.gameType = GameType.DeuceToSevenTripleDraw;
                 hi.hand_structure = "No Limit";
                 hi.structure_id = 1;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Single Draw 2-7 Lowball Limit"))
             {
@@ -1752,22 +1752,22 @@ namespace PokerHands
                 hi.structure_id = 3;
                 hi.hand_limit_bbet = hi.hand_limit_bb;
                 hi.hand_limit_sbet = hi.hand_limit_sb;
-                hi.hand_limit_bb = hi.hand_limit_bb / ((decimal)20 / 10);
-                hi.hand_limit_sb = hi.hand_limit_sb / ((decimal)20 / 10);
+                hi.hand_limit_bb = hi.hand_limit_bb / 2m;
+                hi.hand_limit_sb = hi.hand_limit_sb / 2m;
             }
             else if (hi.hand_structure.Contains("Single Draw 2-7 Lowball Pot Limit"))
             {
                 hi.gameType = GameType.DeuceToSevenSingleDraw;
                 hi.hand_structure = "Pot Limit";
                 hi.structure_id = 2;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else if (hi.hand_structure.Contains("Single Draw 2-7 Lowball No Limit"))
             {
                 hi.gameType = GameType.DeuceToSevenSingleDraw;
                 hi.hand_structure = "No Limit";
                 hi.structure_id = 1;
-                hi.hand_limit_bbet = hi.hand_limit_bb * ((decimal)20 / 10);
+                hi.hand_limit_bbet = hi.hand_limit_bb * 2m;
             }
             else
             {

@@ -179,8 +179,8 @@ namespace PokerHands
                 this.Stats["Money Won (BB)"] = s_netwon_bbet;
                 this.Stats["Money Won (bb)"] = s_netwon_bb;
                 this.Stats["$/Hand"] = (long)Rdr["handcount"] > 0 ? ((float)(decimal)Rdr["s_netwon"] / (long)Rdr["handcount"]) : float.NaN;
-                this.Stats["BB/Hand"] = (long)Rdr["handcount"] > 0 ? ((float)s_netwon_bbet / (long)Rdr["handcount"]) : float.NaN;
-                this.Stats["bb/Hand"] = (long)Rdr["handcount"] > 0 ? ((float)s_netwon_bb / (long)Rdr["handcount"]) : float.NaN;
+                this.Stats["BB/Hand"] = (long)Rdr["handcount"] > 0 ? (s_netwon_bbet / (long)Rdr["handcount"]) : float.NaN;
+                this.Stats["bb/Hand"] = (long)Rdr["handcount"] > 0 ? (s_netwon_bb / (long)Rdr["handcount"]) : float.NaN;
                 this.Stats["PDR (%)"] = (long)Rdr["handcount"] > 0 ? (100.0f * ((float)(long)Rdr["c_pdr"] / (float)(long)Rdr["handcount"])) : float.NaN;
                 this.Stats["CPDR (%)"] = (long)Rdr["handcount"] > 0 ? (100.0f * ((float)(long)Rdr["c_cpdr"] / (float)(long)Rdr["handcount"])) : float.NaN;
                 this.Stats["VP$IP (%)"] = (long)Rdr["handcount"] > 0 ? (100.0f * ((float)(long)Rdr["c_vpip"] / (float)(long)Rdr["handcount"])) : float.NaN;
@@ -240,8 +240,8 @@ namespace PokerHands
                 this.Stats["$/100"] = (long)Rdr["handcount"] > 0 ? (100.0f * ((float)(decimal)Rdr["s_netwon"] / (long)Rdr["handcount"])) : float.NaN;
                 // s_netwon_bbet already divides each hand by its own limit's big bet. Hands at
                 // different stakes therefore add up in the same unit.
-                this.Stats["BB/100"] = (long)Rdr["handcount"] > 0 ? (100.0f * (float)s_netwon_bbet / (long)Rdr["handcount"]) : float.NaN;
-                this.Stats["bb/100"] = (long)Rdr["handcount"] > 0 ? (100.0f * (float)s_netwon_bb / (long)Rdr["handcount"]) : float.NaN;
+                this.Stats["BB/100"] = (long)Rdr["handcount"] > 0 ? (100.0f * s_netwon_bbet / (long)Rdr["handcount"]) : float.NaN;
+                this.Stats["bb/100"] = (long)Rdr["handcount"] > 0 ? (100.0f * s_netwon_bb / (long)Rdr["handcount"]) : float.NaN;
 
                 // The percentage is taken over hands that saw the first draw, not over all hands.
                 this.Stats["1st Draw Ini (%)"] = (long)Rdr["c_saw_1d"] > 0 ? (100.0f * (long)Rdr["c_pd_aggressor"] / (long)Rdr["c_saw_1d"]) : float.NaN;

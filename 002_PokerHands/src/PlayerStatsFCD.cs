@@ -56,7 +56,7 @@ namespace PokerHands
                 Stats["Money Won ($)"] = (Single)(Decimal)rdr["s_netwon"];
                 Stats["Money Won (BB)"] = won_bbet;
                 Stats["Money Won (bb)"] = won_bb;
-                Stats["$/Hand"] = ((long)rdr["handcount"] > 0 ? (float)(Single)(Decimal)rdr["s_netwon"] / ((long)rdr["handcount"]) : Single.NaN);
+                Stats["$/Hand"] = ((long)rdr["handcount"] > 0 ? (Single)(Decimal)rdr["s_netwon"] / ((long)rdr["handcount"]) : Single.NaN);
                 Stats["BB/Hand"] = ((long)rdr["handcount"] > 0 ? won_bbet / ((long)rdr["handcount"]) : Single.NaN);
                 Stats["bb/Hand"] = ((long)rdr["handcount"] > 0 ? won_bb / (long)rdr["handcount"] : Single.NaN);
                 // Percentage over all hands. For example, 25 of 200 hands gives 12.5.

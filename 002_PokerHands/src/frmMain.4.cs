@@ -391,8 +391,8 @@ namespace PokerHands
 
                 // The first curve is the chip line; Points[0] fails if the tournament returned no
                 // rows, so an empty result throws here.
-                pane.XAxis.Scale.Min = (double)pane.CurveList[0].Points[0].X;
-                pane.XAxis.Scale.Max = (double)pane.CurveList[0].Points[pane.CurveList[0].Points.Count - 1].X;
+                pane.XAxis.Scale.Min = pane.CurveList[0].Points[0].X;
+                pane.XAxis.Scale.Max = pane.CurveList[0].Points[pane.CurveList[0].Points.Count - 1].X;
  
                 this.zgTTournaments.AxisChange();
                 this.zgTTournaments.Invalidate();

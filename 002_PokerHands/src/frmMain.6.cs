@@ -689,10 +689,10 @@ namespace PokerHands
                 // The platform codes set here are the same strings browsePlayer compares against
                 // to pick which "Browsing" label to update. A grid matching none of them leaves
                 // the previous platform in place.
-                if (dgv == (DataGridView)dgvPlayersFTP) _config.BrowsedPlayerPlatform = "FTP";
-                else if (dgv == (DataGridView)dgvPlayersPS) _config.BrowsedPlayerPlatform = "PS";
-                else if (dgv == (DataGridView)dgvPlayersEP) _config.BrowsedPlayerPlatform = "EP";
-                else if (dgv == (DataGridView)dgvOnGamePlayers) _config.BrowsedPlayerPlatform = "OnGame";
+                if (dgv == dgvPlayersFTP) _config.BrowsedPlayerPlatform = "FTP";
+                else if (dgv == dgvPlayersPS) _config.BrowsedPlayerPlatform = "PS";
+                else if (dgv == dgvPlayersEP) _config.BrowsedPlayerPlatform = "EP";
+                else if (dgv == dgvOnGamePlayers) _config.BrowsedPlayerPlatform = "OnGame";
 
                 browsePlayer();
             }

@@ -502,7 +502,7 @@ namespace PokerHandEval
                 value = ssh << 20;
                 value |= (SCORE_STRAIGHT_FLUSH << 24);
 
-                return (uint)value;
+                return value;
             }
 
 
@@ -515,7 +515,7 @@ namespace PokerHandEval
                 value |= (r4 << 20);
                 // The kicker bits only break ties between quads of the same rank.
                 value |= t1_mask;
-                return (uint)value;
+                return value;
             }
 
 
@@ -544,7 +544,7 @@ namespace PokerHandEval
                 
                 // The low bits hold the five flush cards, so equal flushes compare card by card
                 // from the top.
-                value |= (uint)ss;
+                value |= ss;
                 return value;
             }
 
@@ -553,7 +553,7 @@ namespace PokerHandEval
                 
                 value = SCORE_STRAIGHT << 24;
                 
-                value |= (uint)ssc << 20;
+                value |= ssc << 20;
                 return value;
             }
 
