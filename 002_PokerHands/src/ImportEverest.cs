@@ -350,8 +350,7 @@ namespace PokerHands
                                         currentHand.pot_raised_pf = true;
                                         players[seat].actions_pf += "R";
                                         players[seat].raises_pf++;
-                                        if (players[seat].bet > raiseamount)
-                                            raiseamount = players[seat].bet;
+                                        raiseamount = players[seat].bet;
                                         // RFI is set only if nobody had voluntarily entered the
                                         // pot before; blinds do not set someone_entered_pot_PF.
                                         if (!currentHand.someone_entered_pot_PF)

@@ -270,8 +270,6 @@ namespace PokerHands
                 switch ((long)reader["structureType"])
                 {
                     case 0L:
-                        hi.hand_structure = "Limit";
-                        break;
                     case 1L:
                         hi.hand_structure = "Limit";
                         break;

@@ -1804,7 +1804,6 @@ namespace PokerHands
                 case "Won (BB)":
                 case "Won ($)":
                     frmMain.formatMoneyCell(ref e);
-                    frmMain.formatMoneyCell(ref e);
                     break;
             }
         }

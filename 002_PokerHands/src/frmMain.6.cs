@@ -552,15 +552,7 @@ namespace PokerHands
                 }
                 else
                 {
-                    int diff = x.DisplayIndex.CompareTo(y.DisplayIndex);
-                    if (diff != 0)
-                    {
-                        return diff;
-                    }
-                    else
-                    {
-                        return x.DisplayIndex.CompareTo(y.DisplayIndex);
-                    }
+                    return x.DisplayIndex.CompareTo(y.DisplayIndex);
                 }
             }
         }
