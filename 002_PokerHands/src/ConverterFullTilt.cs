@@ -403,7 +403,7 @@ namespace PokerHands
                                 foldedcount = writeFolds(foldedcount, ref bbcode, ref xhtml, ref xhtml_preview);
 
                                 m = RegexFullTilt.regFlop.Match(lines[i]);
-                                handinformation.hand_see = 1;
+                                handinformation.hand_see = (int)SeePhase.Flop;
                                 allinCount = 0;
 
                                 // At each new street, every street bet is set back to 0 so that
@@ -468,7 +468,7 @@ namespace PokerHands
                                 foldedcount = writeFolds(foldedcount, ref bbcode, ref xhtml, ref xhtml_preview);
 
                                 m = RegexFullTilt.regTurn.Match(lines[i]);
-                                handinformation.hand_see = 2;
+                                handinformation.hand_see = (int)SeePhase.Turn;
                                 allinCount = 0;
 
                                 foreach (string player_name in playerlist.Keys)
@@ -516,7 +516,7 @@ namespace PokerHands
                                 foldedcount = writeFolds(foldedcount, ref bbcode, ref xhtml, ref xhtml_preview);
 
                                 m = RegexFullTilt.regRiver.Match(lines[i]);
-                                handinformation.hand_see = 3;
+                                handinformation.hand_see = (int)SeePhase.River;
                                 allinCount = 0;
 
                                 foreach (string player_name in playerlist.Keys)

@@ -523,12 +523,12 @@ namespace PokerHands
                             var community = xml.InnerText;
                             var newstreet = community.Split(',');
                             // Boards of 5 or 2 cards mean several streets were dealt at once, so
-                            // hand_see goes straight to river (3) and flop or turn counts are not
+                            // hand_see goes straight to River and flop or turn counts are not
                             // updated for that event.
                             if(newstreet.Length == 5)
                             {
                                 // flop, turn and river 
-                                currentHand.hand_see = 3;
+                                currentHand.hand_see = (int)SeePhase.River;
                                 currentHand.hand_flop1  = newstreet[0].Replace("10","T").Trim();
                                 currentHand.hand_flop2  = newstreet[1].Replace("10","T").Trim();
                                 currentHand.hand_flop3  = newstreet[2].Replace("10","T").Trim();
@@ -538,7 +538,7 @@ namespace PokerHands
                             else if(newstreet.Length == 3)
                             {
                                 // flop
-                                currentHand.hand_see = 1;
+                                currentHand.hand_see = (int)SeePhase.Flop;
                                 currentHand.hand_flop1 = newstreet[0].Replace("10","T").Trim();
                                 currentHand.hand_flop2 = newstreet[1].Replace("10","T").Trim();
                                 currentHand.hand_flop3 = newstreet[2].Replace("10","T").Trim();
@@ -546,7 +546,7 @@ namespace PokerHands
                             else if(newstreet.Length == 2)
                             {
                                 // turn and river
-                                currentHand.hand_see = 3;
+                                currentHand.hand_see = (int)SeePhase.River;
                                 currentHand.hand_turn = newstreet[0].Replace("10", "T").Trim();
                                 currentHand.hand_river = newstreet[1].Replace("10", "T").Trim();
                             }
@@ -554,16 +554,16 @@ namespace PokerHands
                             {
                                 // A single card is the turn only right after the flop; otherwise
                                 // it is treated as the river.
-                                if(currentHand.hand_see == 1)
+                                if(currentHand.hand_see == (int)SeePhase.Flop)
                                 {
                                     // turn
-                                    currentHand.hand_see = 2;
+                                    currentHand.hand_see = (int)SeePhase.Turn;
                                     currentHand.hand_turn = newstreet[0].Replace("10", "T").Trim();
                                 }
                                 else
                                 {
                                     // river
-                                    currentHand.hand_see = 3;
+                                    currentHand.hand_see = (int)SeePhase.River;
                                     currentHand.hand_river = newstreet[0].Replace("10", "T").Trim();
                                 }
                             }
@@ -575,17 +575,17 @@ namespace PokerHands
                                 players[seat].bet = 0.00m;
                                 if (!players[seat].folded)
                                 {
-                                    if (currentHand.hand_see == 1)
+                                    if (currentHand.hand_see == (int)SeePhase.Flop)
                                     {
                                         players[seat].saw_f = true;
                                         currentHand.nb_players_f += 1;
                                     }
-                                    else if (currentHand.hand_see == 2)
+                                    else if (currentHand.hand_see == (int)SeePhase.Turn)
                                     {
                                         players[seat].saw_t = true;
                                         currentHand.nb_players_t += 1;
                                     }
-                                    else if (currentHand.hand_see == 3)
+                                    else if (currentHand.hand_see == (int)SeePhase.River)
                                     {
                                         players[seat].saw_r = true;
                                         currentHand.nb_players_r += 1;

@@ -180,7 +180,7 @@ namespace PokerHands
             tp.active = true;
             // Before anyone has voluntarily entered the pot, a fold is a player's first chance to
             // act and counts as the open-first opportunity.
-            if (hi.hand_see == 0)
+            if (hi.hand_see == (int)GameStreet.PreFlop)
             {
                 if (!hi.someone_entered_pot_PF)
                     tp.act_first_pf_o = true;
@@ -188,7 +188,7 @@ namespace PokerHands
                 tp.folds_pf = true;
                 tp.actions_pf += "F";
             }
-            else if (hi.hand_see == 1)
+            else if (hi.hand_see == (int)GameStreet.Flop)
             {
                 // A fold after an earlier check on this street counts as a check-raise opportunity
                 // that was not taken.
@@ -216,7 +216,7 @@ namespace PokerHands
                 tp.actions_f += "F";
                 tp.folds_f = true;
             }
-            else if (hi.hand_see == 2)
+            else if (hi.hand_see == (int)GameStreet.Turn)
             {
                 if (tp.check_t)
                     tp.cr_t_o = true;
@@ -239,7 +239,7 @@ namespace PokerHands
                 tp.actions_t += "F";
                 tp.folds_t = true;
             }
-            else if (hi.hand_see == 3)
+            else if (hi.hand_see == (int)GameStreet.River)
             {
                 if (tp.check_r)
                     tp.cr_r_o = true;
@@ -272,13 +272,13 @@ namespace PokerHands
         {
             string player_name = match.Groups["player_name"].Value;
             PokerPlayer tp = pokerPlayers[player_name];
-            if (hi.hand_see == 0)
+            if (hi.hand_see == (int)GameStreet.PreFlop)
             {
                 tp.actions_pf += "X";
                 if (!hi.someone_entered_pot_PF) //Limpers cannot check?
                     tp.act_first_pf_o = true;
             }
-            else if (hi.hand_see == 1)
+            else if (hi.hand_see == (int)GameStreet.Flop)
             {
                 tp.check_f = true;
                 tp.bet_f_o = true;
@@ -298,7 +298,7 @@ namespace PokerHands
                 }
                 tp.actions_f += "X";
             }
-            else if (hi.hand_see == 2)
+            else if (hi.hand_see == (int)GameStreet.Turn)
             {
                 tp.check_t = true;
                 tp.bet_t_o = true;
@@ -316,7 +316,7 @@ namespace PokerHands
                 }
                 tp.actions_t += "X";
             }
-            else if (hi.hand_see == 3)
+            else if (hi.hand_see == (int)GameStreet.River)
             {
                 tp.check_r = true;
                 tp.bet_r_o = true;
@@ -348,12 +348,12 @@ namespace PokerHands
             hi.hand_pot += amount;
             pokerPlayers[player_name].active = true;
             pokerPlayers[player_name].VPIP = true;
-            if (hi.hand_see == 0)
+            if (hi.hand_see == (int)GameStreet.PreFlop)
             {
                 // This addresses the 'all-in limper' case,
                 // as a bet does not follow a raise, and that cannot be seen as a raise to all
             }
-            else if (hi.hand_see == 1)
+            else if (hi.hand_see == (int)GameStreet.Flop)
             {
                 // A c-bet needs the bettor to be the pre-flop aggressor and nobody to have bet yet
                 // on this street.
@@ -396,7 +396,7 @@ namespace PokerHands
                 tp.actions_f += "B";
                 tp.bets_f++;
             }
-            else if (hi.hand_see == 2)
+            else if (hi.hand_see == (int)GameStreet.Turn)
             {
                 if (player_name == hi.turn_aggressor)
                 {
@@ -435,7 +435,7 @@ namespace PokerHands
                 tp.actions_t += "B";
                 tp.bets_t++;
             }
-            else if (hi.hand_see == 3)
+            else if (hi.hand_see == (int)GameStreet.River)
             {
                 // The river compares against turn_aggressor, which the river line copied into
                 // river_aggressor at the start of the street. Once a river bet is made
@@ -492,7 +492,7 @@ namespace PokerHands
             tp.money -= amount;
             hi.hand_pot += amount;
             tp.active = true;
-            if (hi.hand_see == 0)
+            if (hi.hand_see == (int)GameStreet.PreFlop)
             {
                 tp.actions_pf += "C";
                 tp.calls_pf++;
@@ -531,7 +531,7 @@ namespace PokerHands
                         tp.CCPF = true;
                 }
             }
-            else if (hi.hand_see == 1)
+            else if (hi.hand_see == (int)GameStreet.Flop)
             {
                 if (tp.check_f)
                     tp.cr_f_o = true;
@@ -554,7 +554,7 @@ namespace PokerHands
                 pokerPlayers[player_name].actions_f += "C";
                 pokerPlayers[player_name].calls_f++;
             }
-            else if (hi.hand_see == 2)
+            else if (hi.hand_see == (int)GameStreet.Turn)
             {
                 if (tp.check_t)
                     tp.cr_t_o = true;
@@ -577,7 +577,7 @@ namespace PokerHands
                 tp.actions_t += "C";
                 tp.calls_t++;
             }
-            else if (hi.hand_see == 3)
+            else if (hi.hand_see == (int)GameStreet.River)
             {
                 if (tp.check_r)
                     tp.cr_r_o = true;
@@ -620,7 +620,7 @@ namespace PokerHands
             tp.bet += increment;
             tp.active = true;
             tp.VPIP = true;
-            if (hi.hand_see == 0)
+            if (hi.hand_see == (int)GameStreet.PreFlop)
             {
                 hi.pot_raised_pf = true;
                 if (!hi.someone_entered_pot_PF)
@@ -674,7 +674,7 @@ namespace PokerHands
                 tp.actions_pf += "R";
                 tp.raises_pf++;
             }
-            else if (hi.hand_see == 1)
+            else if (hi.hand_see == (int)GameStreet.Flop)
             {
                 // A raise after an earlier check on the same street is a check-raise; all players
                 // still in who have not check-raised are marked as facing it.
@@ -722,7 +722,7 @@ namespace PokerHands
                 tp.actions_f += "R";
                 tp.raises_f++;
             }
-            else if (hi.hand_see == 2)
+            else if (hi.hand_see == (int)GameStreet.Turn)
             {
                 if (tp.check_t)
                 {
@@ -767,7 +767,7 @@ namespace PokerHands
                 tp.actions_t += "R";
                 tp.raises_t++;
             }
-            else if (hi.hand_see == 3)
+            else if (hi.hand_see == (int)GameStreet.River)
             {
                 if (tp.check_r)
                 {

@@ -30,23 +30,23 @@ namespace PokerHandEval
                 }
                 else if (c == 'T')
                 {
-                    r = 8;
+                    r = HandEvaluator.RANK_T;
                 }
                 else if (c == 'J')
                 {
-                    r = 9;
+                    r = HandEvaluator.RANK_J;
                 }
                 else if (c == 'Q')
                 {
-                    r = 10;
+                    r = HandEvaluator.RANK_Q;
                 }
                 else if (c == 'K')
                 {
-                    r = 11;
+                    r = HandEvaluator.RANK_K;
                 }
                 else if (c == 'A')
                 {
-                    r = 12;
+                    r = HandEvaluator.RANK_A;
                 }
                 else
                 {
@@ -58,19 +58,19 @@ namespace PokerHandEval
                 c = pIn[++i];
                 if (c == 'c')
                 {
-                    s = 0;
+                    s = HandEvaluator.SUIT_C;
                 }
                 else if (c == 'd')
                 {
-                    s = 1;
+                    s = HandEvaluator.SUIT_D;
                 }
                 else if (c == 'h')
                 {
-                    s = 2;
+                    s = HandEvaluator.SUIT_H;
                 }
                 else if (c == 's')
                 {
-                    s = 3;
+                    s = HandEvaluator.SUIT_S;
                 }
                 else
                 {

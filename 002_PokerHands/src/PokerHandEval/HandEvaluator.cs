@@ -218,7 +218,7 @@ namespace PokerHandEval
                 case SCORE_STRAIGHT_FLUSH:
                     // strength stayed at 9, but we need to see if this was a royal or not.
                     // the highest card value of a royal flush is 12
-                    if (r3 == 12)
+                    if (r3 == RANK_A)
                     {
                         group = GROUP_ROYAL_FLUSH << GROUP_QUADS;
                     }
@@ -308,7 +308,7 @@ namespace PokerHandEval
                 case SCORE_STRAIGHT_FLUSH:
                     // strength stayed at 9, but we need to see if this was a royal or not.
                     // the highest card value of a royal flush is 12
-                    if (r0 == 12)
+                    if (r0 == RANK_A)
                     {
                         sb.Append("A royal flush");
                     }
