@@ -87,7 +87,7 @@ namespace PokerHands
                         hi.t_external_id = long.Parse(match.Groups["t_id"].Value);
                         hi.t_name = match.Groups["t_game"].Value.Trim();
                         hi.t_structure = hi.t_name;
-                        // Same rule as the tournament hands (ImportPokerStars.cs:1801).
+                        // Same rule as the tournament hands (ImportPokerStars.extractInfoFromHandStart).
                         hi.t_type_id = hi.t_name.Contains("Sit & Go") ? 1 : 2;
                         if (hi.t_structure.Contains("No Limit"))
                             hi.structure_id = 1;

@@ -27,22 +27,22 @@ namespace PokerHands
         /// </summary>
         public static IDbConnection DuplicateTestDatabaseConnection;
 
-        // Hold'em cash games (ImportHands.7.cs)
+        // Hold'em cash games (ImportHands.HoldEmQueries.cs)
         protected static DbCommand cmdRingHand, cmdRingHandPlayers, cmdRingHandPlayersStats, cmdRingHandVerbose, cmdTestIfHandExists;
         protected static DbCommand cmdTestIfPlayerExists, cmdAddNewPlayer;
         protected static DbCommand cmdMatchingSession, cmdCreateNewSession, cmdUpdateSessionTimingsStart, cmdUpdateSessionTimingsEnd;
         protected static DbCommand cmdFindMatchingTable, cmdAddNewTable, cmdFindMatchingLimit, cmdAddNewLimit;
-        // Hold'em tournaments (ImportHands.6.cs)
+        // Hold'em tournaments (ImportHands.HoldEmTournamentQueries.cs)
         protected static DbCommand cmdTHand, cmdTHandPlayers, cmdTHandPlayersStats, cmdTHandVerbose, cmdTestIfTHandExists;
         protected static DbCommand cmdMatchingTournament, cmdCreateNewTournament, cmdMatchingTResult, cmdCreateNewTResult;
         protected static DbCommand cmdUpdateTTimingsStart, cmdUpdateTTimingsEnd, cmdFindMatchingTLimit, cmdAddTLimit;
-        // Five card draw (ImportHands.5.cs)
+        // Five card draw (ImportHands.FiveCardDrawQueries.cs)
         protected static DbCommand cmdFCDHand, cmdFCDHandPlayers, cmdFCDHandPlayersStats, cmdFCDHandVerbose, cmdTestIfFCDHandExists;
         protected static DbCommand cmdMatchingFCDSession, cmdCreateNewFCDSession, cmdUpdateFCDSessionTimingsStart, cmdUpdateFCDSessionTimingsEnd;
-        // Badugi (ImportHands.4.cs)
+        // Badugi (ImportHands.BadugiQueries.cs)
         protected static DbCommand cmdBadugiHand, cmdBadugiHandPlayers, cmdBadugiHandPlayersStats, cmdBadugiHandVerbose, cmdTestIfBadugiHandExists;
         protected static DbCommand cmdMatchingBadugiSession, cmdCreateNewBadugiSession, cmdUpdateBadugiSessionTimingsStart, cmdUpdateBadugiSessionTimingsEnd;
-        // 2-7 triple draw (ImportHands.3.cs)
+        // 2-7 triple draw (ImportHands.TripleDrawQueries.cs)
         protected static DbCommand cmdTDHand, cmdTDHandPlayers, cmdTDHandPlayersStats, cmdTDHandVerbose, cmdTestIfTDHandExists;
         protected static DbCommand cmdMatchingTDSession, cmdCreateNewTDSession, cmdUpdateTDSessionTimingsStart, cmdUpdateTDSessionTimingsEnd;
         #endregion
