@@ -218,7 +218,7 @@ namespace PokerHands
 
                         XmlElement colStartingHandsHCDR = _configFile.CreateElement("startingHands");
                         XmlElement colStartingHands = _configFile.CreateElement("colStartingHands");
-                        colStartingHands.InnerText = "Hand (pd),Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
+                        colStartingHands.InnerText = "Hand,Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
                         colStartingHands.Attributes.Append(_configFile.CreateAttribute("groupBy"));
                         // The group-by attribute must exist here because the GroupBy getters read
                         // it and throw when it is absent.
@@ -233,9 +233,9 @@ namespace PokerHands
                         // attribute, read by the positions GroupBy property.
                         XmlElement colPositionsHCDR = _configFile.CreateElement("positions");
                         XmlElement colPositions = _configFile.CreateElement("colPositions");
-                        colPositions.InnerText = "Position,Hands,Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSF (%),BB/100,bb/100";
+                        colPositions.InnerText = "Position,Hands,Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
                         XmlElement colPStartingHands = _configFile.CreateElement("colStartingHands");
-                        colPStartingHands.InnerText = "Hand (pd),Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
+                        colPStartingHands.InnerText = "Hand,Hands,Win (%),Money Won ($),PDR (%),VP$IP (%),AF,AFq,W$WSD (%),BB/100,bb/100";
                         colPStartingHands.Attributes.Append(_configFile.CreateAttribute("groupBy"));
                         colPStartingHands.Attributes["groupBy"].Value = "startingHands";
                         XmlElement colPHands = _configFile.CreateElement("colHands");

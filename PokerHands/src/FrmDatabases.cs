@@ -90,7 +90,8 @@ namespace PokerHands
         /// <summary>
         /// Has the main window connect to the selected database and, once it is connected, records
         /// it as the active one (list flags and Config.ActivePokerHandsDB). useDatabase reports its
-        /// own failures.
+        /// own failures. The cached player ids of the screen names belong to the database left, so
+        /// they are cleared, as Options does for a changed name, and "Me" looks the names up again.
         /// </summary>
         private void btnUse_Click(object sender, EventArgs e)
         {
@@ -108,6 +109,10 @@ namespace PokerHands
                 info.Active = (info == selected);
             _config.PokerHandsDBInfos = _dbInfos;
             _config.ActivePokerHandsDB = selected;
+            _config.FullTiltScreenNameID = 0;
+            _config.PokerStarsScreenNameID = 0;
+            _config.EverestScreenNameID = 0;
+            _config.onGameScreenNameID = 0;
             fillList();
         }
 

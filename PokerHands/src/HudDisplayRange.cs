@@ -39,13 +39,13 @@ namespace PokerHands
 
         /// <summary>
         /// Nests each range element's own XML, tab-indented, inside a range tag carrying format and
-        /// name; the values are not escaped.
+        /// name; both are escaped, so quotes or angle brackets in them stay text.
         /// </summary>
         public override string GetXMLRepresentation()
         {
             StringBuilder sb = new StringBuilder();
 
-            sb.AppendLine(String.Format("<range format=\"{0}\" name=\"{1}\">", Format, Name));
+            sb.AppendLine(String.Format("<range format=\"{0}\" name=\"{1}\">", System.Security.SecurityElement.Escape(Format), System.Security.SecurityElement.Escape(Name)));
             foreach(RangeElement e in this.Range.Elements)
             {
                 sb.Append("\t");

@@ -206,6 +206,7 @@ namespace PokerHands
                 l.AutoSize = true;
                 l.Margin = new Padding(0);
                 l.Name = n.ToString() + e.Name;
+                l.UseMnemonic = false;
                 l.ForeColor = _TextColor;
                 l.Text = e.Name;
                 if (e is HudDisplayText)

@@ -173,7 +173,8 @@ namespace PokerHands
         // 2: Player3 (HUN), $155.50 (20%)
         // 3: Player4 (HUN), $32.00 (4%) - (approximately $26.88, 4%, 8831 PKR)
         // 2: Player5 (Germany), $2127.60 (87%) - ($5.00 Bonus + Bounty: $2,182.60)
-        public static Regex regTPlayerITM = new Regex(@"^(?<finish>[0-9.,-]+): (?<player_name>[^\r\n]+) \([^\r\n]+\), (\$)?(?<win>[\w.,]+) \([^\r\n]+\)$", RegexOptions.Compiled);
+        // 1: Player7 (France), €50.00 (50%)
+        public static Regex regTPlayerITM = new Regex(@"^(?<finish>[0-9.,-]+): (?<player_name>[^\r\n]+) \([^\r\n]+\), (\$|€)?(?<win>[\w.,]+) \([^\r\n]+\)$", RegexOptions.Compiled);
         // 9-10: Player2 - election to Spin & Go participants (HUN),
         // 17: Player6 (USA),
         public static Regex regTPlayerNotITM = new Regex(@"^(?<finish>[0-9.,-]+): (?<player_name>[^\r\n]+) \([^\r\n]+\),$", RegexOptions.Compiled);

@@ -1092,6 +1092,7 @@ namespace PokerHands
 			this.lblTDWorstBeatID.TabIndex = 2;
 			this.lblTDWorstBeatID.TabStop = true;
 			this.lblTDWorstBeatID.Text = "Hand #<N/A>";
+			this.lblTDWorstBeatID.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.TDHand_LinkClicked);
 			// 
 			// lblTDWorstBeat
 			// 
@@ -1134,6 +1135,7 @@ namespace PokerHands
 			this.lblTDBestWinID.TabIndex = 2;
 			this.lblTDBestWinID.TabStop = true;
 			this.lblTDBestWinID.Text = "Hand #<N/A>";
+			this.lblTDBestWinID.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.TDHand_LinkClicked);
 			// 
 			// lblTDBestWin
 			// 

@@ -1071,6 +1071,21 @@ namespace PokerHands
             catch { }
         }
 
+        private void TDHand_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            LinkLabel lnk = (LinkLabel)sender;
+            try
+            {
+                int handid = (int)lnk.Tag;
+                if (handid != 0)
+                {
+                    frmHandPlayback handPlayback = new frmHandPlayback(this, handid, HandType.DeuceToSevenTripleDrawRing);
+                    handPlayback.Show();
+                }
+            }
+            catch { }
+        }
+
         private void btnFCDSummary_Click(object sender, EventArgs e)
         {
             tabCtrlMain.SelectedTab = tabPage5CardDraw;

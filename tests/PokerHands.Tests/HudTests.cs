@@ -49,6 +49,29 @@ namespace PokerHands.Tests
         }
 
         [Fact]
+        public void ARangeFormatWithAQuoteAndAnAmpersandIsReadBackAsTyped()
+        {
+            TestEnvironment.InstallProgramFiles();
+            string path = Path.Combine(Application.StartupPath, "hud.xml");
+            string saved = File.ReadAllText(path);
+            try
+            {
+                new Hud();
+                ((HudDisplayRange)HudStyle.HoldemStyles["Default"].Elements.Find(e => e.Name == "PFR (%)")).Format = "0.0\" pct &\"";
+                Hud.SaveHudConfiguration();
+
+                // The file written is well-formed, and its style replaces the one in memory when it loads again.
+                new XmlDocument().Load(path);
+                new Hud();
+                Assert.Equal("0.0\" pct &\"", ((HudDisplayRange)HudStyle.HoldemStyles["Default"].Elements.Find(e => e.Name == "PFR (%)")).Format);
+            }
+            finally
+            {
+                File.WriteAllText(path, saved);
+            }
+        }
+
+        [Fact]
         public void AnImportedHandReachesItsTableWindowWithThePlayersStats()
         {
             ImportIntoTable("phtest_hud", "QWidget", "HudTest (6 max) - $0.05/$0.10 - No Limit Hold'em", 1, "HudTest (6 max)",

@@ -78,8 +78,8 @@ namespace PokerHands.Tests
                 string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pokerstars_summary", "ts_hero.txt");
                 using (FrmImportStarsTourneySummaries import = new FrmImportStarsTourneySummaries(new ImportPokerStars(frm)))
                 {
-                    Assert.Equal(3, import.ReadSummaryFile(file));
-                    Assert.Equal(3, import.ReadSummaryFile(file));
+                    Assert.Equal(4, import.ReadSummaryFile(file));
+                    Assert.Equal(4, import.ReadSummaryFile(file));
                 }
                 frm.useDatabase(null);
             }
@@ -87,7 +87,7 @@ namespace PokerHands.Tests
             List<object[]> rows = Rows("SELECT t.t_external_id, t.platform_id, t.structure_id, t.t_type_id, t.t_buyin, t.t_nb_players, t.t_start, t.t_end, "
                 + "p.player_name, r.tr_finish, r.tr_moneywon FROM tournaments t JOIN tournaments_results r ON r.t_id = t.t_id "
                 + "JOIN players p ON p.player_id = r.player_id ORDER BY t.t_external_id, r.tr_finish");
-            Assert.Equal(7, rows.Count);
+            Assert.Equal(10, rows.Count);
             Assert.Equal(new object[] { 200000001L, 2, 1, 2, 11.0M, 9, new DateTime(2009, 6, 30, 20, 0, 0), new DateTime(2009, 6, 30, 21, 0, 0), "HeroSample", 1, 45.00M }, rows[0]);
             Assert.Equal(new object[] { "VillainThree", 4, 0.0M }, new object[] { rows[3][8], rows[3][9], rows[3][10] });
             // Still running: no finish line, so it ends when it started.
@@ -95,6 +95,9 @@ namespace PokerHands.Tests
             // A game with its buy-in in the header, a buy-in and fee joined by '+', a shared finish "1-2".
             Assert.Equal(new object[] { 200000003L, 2, 1, 2, 27.0M, 6, new DateTime(2009, 7, 2, 18, 0, 0), new DateTime(2009, 7, 2, 19, 0, 0), "HeroSample", 1, 75.00M }, rows[5]);
             Assert.Equal(new object[] { "VillainOne", 3 }, new object[] { rows[6][8], rows[6][9] });
+            // In euros: the places in the money and their prizes, as for dollars.
+            Assert.Equal(new object[] { 200000004L, 27.0M, "HeroSample", 1, 50.00M }, new object[] { rows[7][0], rows[7][4], rows[7][8], rows[7][9], rows[7][10] });
+            Assert.Equal(new object[] { "VillainOne", 2, 30.00M }, new object[] { rows[8][8], rows[8][9], rows[8][10] });
         }
 
         [Fact]
@@ -118,6 +121,10 @@ namespace PokerHands.Tests
                 Assert.Equal(Globals.ConfigFileVersion, config.ConfigFileVersion);
                 Assert.Single(config.onGameDatabaseFolders);
                 Assert.True(config.MinimizeToTray);
+                // Every column the five card draw lists name is one their grids have.
+                Assert.Equal(11, new ColumnSelection(config, ColumnsFor.FCDStartingHands, new DataGridView(), config.FCDStartingHandsColSelection).CurrentColumnSelection.Count);
+                Assert.Equal(11, new ColumnSelection(config, ColumnsFor.FCDPositionsStartingHands, new DataGridView(), config.FCDPositionsStartingHandsColSelection).CurrentColumnSelection.Count);
+                Assert.Equal(10, new ColumnSelection(config, ColumnsFor.FCDPositions, new DataGridView(), config.FCDPositionsColSelection).CurrentColumnSelection.Count);
             }
             finally
             {
