@@ -556,6 +556,14 @@ namespace PokerHands
 
                     if (dict != null)
                     {
+                        // A name another theme of the game already has is refused: the old one is
+                        // given back, to the active name too.
+                        if (dict.ContainsKey(hs.Name) && dict[hs.Name] != hs)
+                        {
+                            hs.Name = (string)e.OldValue;
+                            if (hs.Active)
+                                HudConfigurationCopy["ActiveStyle" + game] = hs.Name;
+                        }
                         dict.Remove((string)e.OldValue);
                         dict.Add(hs.Name, hs);
                     }
@@ -583,6 +591,7 @@ namespace PokerHands
                                     {
                                         h.Active = true;
                                         HudConfigurationCopy["ActiveStyle" + game] = h.Name;
+                                        break;
                                     }
                                 }
                             }

@@ -58,8 +58,8 @@ namespace PokerHands
 
         public Hud()
         {
-            // LoadHudConfiguration returns null on any load error, so later lookups in
-            // HudConfiguration fail until the file is fixed.
+            // LoadHudConfiguration returns null on any load error; the HUD then neither starts
+            // nor opens its configuration until the file is fixed.
             HudConfiguration = LoadHudConfiguration();
         }
 
@@ -159,6 +159,10 @@ namespace PokerHands
         /// <returns>True if successful, otherwise false</returns>
         public bool Start()
         {
+            // Without a loaded hud.xml there are no styles or seat positions to show.
+            if (HudConfiguration == null)
+                return false;
+
             // The flag must be set before the thread starts, or HudWorker would leave its loop at
             // once and run its cleanup.
             _IsActive = true;

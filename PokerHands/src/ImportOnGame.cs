@@ -291,7 +291,7 @@ namespace PokerHands
                 hi.hand_log += string.Format("Table '{0}': ${1}-${2} {3} {4} ({5})\r\n",
                     hi.hand_table,
                     ImportHands.DecimalToString(hi.hand_limit_sb),
-                    ImportHands.DecimalToString(hi.hand_limit_sb),
+                    ImportHands.DecimalToString(hi.hand_limit_bb),
                     hi.hand_structure.Replace("Limit", "Fix Limit"),
                     GameTypeToOnGameString(hi.gameType),
                     hi.hand_playmoney ? "Play" : "Real");

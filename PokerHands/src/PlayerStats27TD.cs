@@ -232,10 +232,12 @@ namespace PokerHands
                         / ((long)r["c_calls_pd"]+(long)r["c_calls_1d"]+(long)r["c_calls_2d"]+(long)r["c_calls_3d"]) 
                     : Single.NaN;
                 // AFq is a percentage: bets and raises over all bets, raises, calls and folds. The
-                // guard only tests folds plus calls. Example: 10 bets and raises, 15 calls, 25
+                // guard tests the whole divisor. Example: 10 bets and raises, 15 calls, 25
                 // folds gives 100*10/50 = 20.
                 this.Stats["AFq"] = ((long)r["c_folds_pd"]+(long)r["c_folds_1d"]+(long)r["c_folds_2d"]+(long)r["c_folds_3d"]
-                    +(long)r["c_calls_pd"]+(long)r["c_calls_1d"]+(long)r["c_calls_2d"]+(long)r["c_calls_3d"]) > 0 
+                    +(long)r["c_calls_pd"]+(long)r["c_calls_1d"]+(long)r["c_calls_2d"]+(long)r["c_calls_3d"]
+                    +(long)r["c_bets_pd"]+(long)r["c_bets_1d"]+(long)r["c_bets_2d"]+(long)r["c_bets_3d"]
+                    +(long)r["c_raises_pd"]+(long)r["c_raises_1d"]+(long)r["c_raises_2d"]+(long)r["c_raises_3d"]) > 0 
                     ? 100*(Single)((long)r["c_bets_pd"]+(long)r["c_bets_1d"]+(long)r["c_bets_2d"]+(long)r["c_bets_3d"] 
                         +(long)r["c_raises_pd"]+(long)r["c_raises_1d"]+(long)r["c_raises_2d"]+(long)r["c_raises_3d"]) 
                         / ((long)r["c_calls_pd"]+(long)r["c_calls_1d"]+(long)r["c_calls_2d"]+(long)r["c_calls_3d"]
@@ -247,13 +249,13 @@ namespace PokerHands
                 // Each round's AF and AFq follow the same formulas as the totals, applied to that
                 // round's counts alone.
                 this.Stats["AF (pd)"] = (long)r["c_calls_pd"] > 0 ? (Single)((long)r["c_bets_pd"]+(long)r["c_raises_pd"]) / (long)r["c_calls_pd"] : Single.NaN;
-                this.Stats["AFq (pd)"] = ((long)r["c_folds_pd"]+(long)r["c_calls_pd"]) > 0 ? 100*(Single)((long)r["c_bets_pd"]+(long)r["c_raises_pd"]) / ((long)r["c_calls_pd"]+(long)r["c_bets_pd"]+(long)r["c_raises_pd"]+(long)r["c_folds_pd"]) : Single.NaN;
+                this.Stats["AFq (pd)"] = ((long)r["c_folds_pd"]+(long)r["c_calls_pd"]+(long)r["c_bets_pd"]+(long)r["c_raises_pd"]) > 0 ? 100*(Single)((long)r["c_bets_pd"]+(long)r["c_raises_pd"]) / ((long)r["c_calls_pd"]+(long)r["c_bets_pd"]+(long)r["c_raises_pd"]+(long)r["c_folds_pd"]) : Single.NaN;
                 this.Stats["AF (1d)"] = (long)r["c_calls_1d"] > 0 ? (Single)((long)r["c_bets_1d"]+(long)r["c_raises_1d"]) / (long)r["c_calls_1d"] : Single.NaN;
-                this.Stats["AFq (1d)"] = ((long)r["c_folds_1d"]+(long)r["c_calls_1d"]) > 0 ? 100*(Single)((long)r["c_bets_1d"]+(long)r["c_raises_1d"]) / ((long)r["c_calls_1d"]+(long)r["c_bets_1d"]+(long)r["c_raises_1d"]+(long)r["c_folds_1d"]) : Single.NaN;
+                this.Stats["AFq (1d)"] = ((long)r["c_folds_1d"]+(long)r["c_calls_1d"]+(long)r["c_bets_1d"]+(long)r["c_raises_1d"]) > 0 ? 100*(Single)((long)r["c_bets_1d"]+(long)r["c_raises_1d"]) / ((long)r["c_calls_1d"]+(long)r["c_bets_1d"]+(long)r["c_raises_1d"]+(long)r["c_folds_1d"]) : Single.NaN;
                 this.Stats["AF (2d)"] = (long)r["c_calls_2d"] > 0 ? (Single)((long)r["c_bets_2d"]+(long)r["c_raises_2d"]) / (long)r["c_calls_2d"] : Single.NaN;
-                this.Stats["AFq (2d)"] = ((long)r["c_folds_2d"]+(long)r["c_calls_2d"]) > 0 ? 100*(Single)((long)r["c_bets_2d"]+(long)r["c_raises_2d"]) / ((long)r["c_calls_2d"]+(long)r["c_bets_2d"]+(long)r["c_raises_2d"]+(long)r["c_folds_2d"]) : Single.NaN;
+                this.Stats["AFq (2d)"] = ((long)r["c_folds_2d"]+(long)r["c_calls_2d"]+(long)r["c_bets_2d"]+(long)r["c_raises_2d"]) > 0 ? 100*(Single)((long)r["c_bets_2d"]+(long)r["c_raises_2d"]) / ((long)r["c_calls_2d"]+(long)r["c_bets_2d"]+(long)r["c_raises_2d"]+(long)r["c_folds_2d"]) : Single.NaN;
                 this.Stats["AF (3d)"] = (long)r["c_calls_3d"] > 0 ? (Single)((long)r["c_bets_3d"]+(long)r["c_raises_3d"]) / (long)r["c_calls_3d"] : Single.NaN;
-                this.Stats["AFq (3d)"] = ((long)r["c_folds_3d"]+(long)r["c_calls_3d"]) > 0 ? 100*(Single)((long)r["c_bets_3d"]+(long)r["c_raises_3d"]) / ((long)r["c_calls_3d"]+(long)r["c_bets_3d"]+(long)r["c_raises_3d"]+(long)r["c_folds_3d"]) : Single.NaN;
+                this.Stats["AFq (3d)"] = ((long)r["c_folds_3d"]+(long)r["c_calls_3d"]+(long)r["c_bets_3d"]+(long)r["c_raises_3d"]) > 0 ? 100*(Single)((long)r["c_bets_3d"]+(long)r["c_raises_3d"]) / ((long)r["c_calls_3d"]+(long)r["c_bets_3d"]+(long)r["c_raises_3d"]+(long)r["c_folds_3d"]) : Single.NaN;
 
                 this.Stats["W$WS1D (%)"] = (long)r["c_saw_1d"] > 0 ? 100f * (long)r["c_wws1d"] / (long)r["c_saw_1d"] : Single.NaN;
                 this.Stats["W$@SD (%)"] = (long)r["c_wtsd"] > 0 ? 100f * (long)r["c_wsd"] / (long)r["c_wtsd"] : Single.NaN;

@@ -48,9 +48,9 @@ namespace PokerHands
 
                 Stats["Player Name"] = rdr["player_name"];
                 Stats["Hands"] = rdr["handcount"];
-                // This is a plain ratio in the range 0 to 1 and is not scaled by 100. For example,
-                // 30 hands won out of 100 gives 0.3.
-                Stats["Win (%)"] = ((long)rdr["handcount"] > 0 ? (float)(long)rdr["c_won"] / ((long)rdr["handcount"]) : Single.NaN);
+                // A percentage, as the other games give it. For example, 30 hands won out of 100
+                // gives 30.
+                Stats["Win (%)"] = ((long)rdr["handcount"] > 0 ? 100.0f * (long)rdr["c_won"] / ((long)rdr["handcount"]) : Single.NaN);
                 // netwon comes back as Decimal and is narrowed to Single for display and
                 // arithmetic.
                 Stats["Money Won ($)"] = (Single)(Decimal)rdr["s_netwon"];
@@ -73,14 +73,14 @@ namespace PokerHands
                 // calls.
                 Stats["AF"] = ((long)rdr["c_calls_pd"] + (long)rdr["c_calls_ad"] > 0 ? ((float)((long)rdr["c_bets_pd"] + (long)rdr["c_bets_ad"]) + (float)((long)rdr["c_raises_pd"] + (long)rdr["c_raises_ad"])) / ((long)rdr["c_calls_pd"] + (long)rdr["c_calls_ad"]) : Single.NaN);
                 // Aggressive actions as a percentage of all counted actions (calls, bets, raises,
-                // folds) in both rounds. The guard only looks at pre-draw folds and calls.
-                Stats["AFq"] = ((long)rdr["c_folds_pd"] + (long)rdr["c_calls_pd"] > 0 ? 100.0f * ((float)(long)rdr["c_bets_pd"] + (float)(long)rdr["c_raises_pd"] + (long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"]) / ((float)(long)rdr["c_calls_pd"] + (float)(long)rdr["c_bets_pd"] + (long)rdr["c_raises_pd"] + (long)rdr["c_folds_pd"] + (long)rdr["c_calls_ad"] + (long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"] + (long)rdr["c_folds_ad"]) : Single.NaN);
+                // folds) in both rounds. The guard tests the whole divisor.
+                Stats["AFq"] = ((long)rdr["c_folds_pd"] + (long)rdr["c_calls_pd"] + (long)rdr["c_bets_pd"] + (long)rdr["c_raises_pd"] + (long)rdr["c_folds_ad"] + (long)rdr["c_calls_ad"] + (long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"] > 0 ? 100.0f * ((float)(long)rdr["c_bets_pd"] + (float)(long)rdr["c_raises_pd"] + (long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"]) / ((float)(long)rdr["c_calls_pd"] + (float)(long)rdr["c_bets_pd"] + (long)rdr["c_raises_pd"] + (long)rdr["c_folds_pd"] + (long)rdr["c_calls_ad"] + (long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"] + (long)rdr["c_folds_ad"]) : Single.NaN);
                 // The pre-draw-only aggression factor, which is NaN without pre-draw calls.
                 Stats["AF (pd)"] = ((long)rdr["c_calls_pd"] > 0 ? ((float)(long)rdr["c_bets_pd"] + (float)(long)rdr["c_raises_pd"]) / ((long)rdr["c_calls_pd"]) : Single.NaN);
-                Stats["AFq (pd)"] = ((long)rdr["c_folds_pd"] + (long)rdr["c_calls_pd"] > 0 ? 100.0f * ((float)(long)rdr["c_bets_pd"] + (float)(long)rdr["c_raises_pd"]) / ((float)(long)rdr["c_calls_pd"] + (float)(long)rdr["c_bets_pd"] + (long)rdr["c_raises_pd"] + (long)rdr["c_folds_pd"]) : Single.NaN);
+                Stats["AFq (pd)"] = ((long)rdr["c_folds_pd"] + (long)rdr["c_calls_pd"] + (long)rdr["c_bets_pd"] + (long)rdr["c_raises_pd"] > 0 ? 100.0f * ((float)(long)rdr["c_bets_pd"] + (float)(long)rdr["c_raises_pd"]) / ((float)(long)rdr["c_calls_pd"] + (float)(long)rdr["c_bets_pd"] + (long)rdr["c_raises_pd"] + (long)rdr["c_folds_pd"]) : Single.NaN);
                 // The after-draw-only aggression factor, which is NaN without after-draw calls.
                 Stats["AF (ad)"] = ((long)rdr["c_calls_ad"] > 0 ? ((float)(long)rdr["c_bets_ad"] + (float)(long)rdr["c_raises_ad"]) / ((long)rdr["c_calls_ad"]) : Single.NaN);
-                Stats["AFq (ad)"] = ((long)rdr["c_folds_ad"] + (long)rdr["c_calls_ad"] > 0 ? 100.0f * ((float)(long)rdr["c_bets_ad"] + (float)(long)rdr["c_raises_ad"]) / ((float)(long)rdr["c_calls_ad"] + (float)(long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"] + (long)rdr["c_folds_ad"]) : Single.NaN);
+                Stats["AFq (ad)"] = ((long)rdr["c_folds_ad"] + (long)rdr["c_calls_ad"] + (long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"] > 0 ? 100.0f * ((float)(long)rdr["c_bets_ad"] + (float)(long)rdr["c_raises_ad"]) / ((float)(long)rdr["c_calls_ad"] + (float)(long)rdr["c_bets_ad"] + (long)rdr["c_raises_ad"] + (long)rdr["c_folds_ad"]) : Single.NaN);
                 // The 100 * count product is computed in long arithmetic before the conversion to
                 // float. The base is hands that saw the draw.
                 Stats["W$WSD (%)"] = ((long)rdr["c_saw_d"] > 0 ? ((float)(100 * ((long)rdr["c_wwsd"])) / (long)rdr["c_saw_d"]) : Single.NaN);

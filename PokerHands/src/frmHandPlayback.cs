@@ -1201,6 +1201,7 @@ namespace PokerHands
             {
                 MessageBox.Show("Error retrieving hand information");
                 this.Close();
+                return;
             }
 
             txtLog.Text = HandInformation.hand_log;
@@ -1223,7 +1224,7 @@ namespace PokerHands
                 default:
                     MessageBox.Show("Unknown log. Playback cannot start");
                     this.Close();
-                    break;
+                    return;
             }
             // Must run after _playback is assigned, because NotifyDeckChange also forwards the
             // change to the playback object.

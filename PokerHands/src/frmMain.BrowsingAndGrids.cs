@@ -616,7 +616,7 @@ namespace PokerHands
                 int handId = (int)dgv[0, e.RowIndex].Value;
 
                 frmHandPlayback hand = new frmHandPlayback(this, handId, HandType.BadugiRing);
-                hand.Show();
+                if (!hand.IsDisposed) hand.Show();
             }
         }
 
@@ -629,7 +629,7 @@ namespace PokerHands
                 int handId = (int)dgv[0, e.RowIndex].Value;
 
                 frmHandPlayback hand = new frmHandPlayback(this, handId, HandType.FCDRing);
-                hand.Show();
+                if (!hand.IsDisposed) hand.Show();
             }
         }
 
@@ -642,7 +642,7 @@ namespace PokerHands
                 int handId = (int)dgv[0, e.RowIndex].Value;
 
                 frmHandPlayback hand = new frmHandPlayback(this, handId, HandType.Ring);
-                    hand.Show();
+                    if (!hand.IsDisposed) hand.Show();
             }
         }
 
@@ -655,7 +655,7 @@ namespace PokerHands
                 int handId = (int)dgv[0, e.RowIndex].Value;
 
                 frmHandPlayback hand = new frmHandPlayback(this, handId, HandType.Tourney);
-                    hand.Show();
+                    if (!hand.IsDisposed) hand.Show();
             }
         }
 

@@ -142,6 +142,11 @@ namespace PokerHands
 
         private void mnuConfigureHud_Click(object sender, EventArgs e)
         {
+            if (Hud.HudConfiguration == null)
+            {
+                MessageBox.Show("hud.xml couldn't be loaded. Fix or restore it, then restart PokerHands.", "Error loading hud.xml", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             FrmHudConfig frm = new FrmHudConfig(this);
             frm.ShowDialog();
         }
@@ -530,7 +535,7 @@ namespace PokerHands
                 // modeless and always opens as a Deuce-to-Seven Triple Draw ring hand.
                 int id = (int)dgv[0, e.RowIndex].Value;
                 frmHandPlayback frm = new frmHandPlayback(this, id, HandType.DeuceToSevenTripleDrawRing);
-                frm.Show();
+                if (!frm.IsDisposed) frm.Show();
             }
         }
 

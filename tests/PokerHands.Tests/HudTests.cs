@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -72,6 +74,84 @@ namespace PokerHands.Tests
         }
 
         [Fact]
+        public void AThemeSwitchedOffOrRenamedLeavesOneActiveThemeUnderItsOwnName()
+        {
+            TestEnvironment.InstallProgramFiles();
+            new Hud();
+            using (FrmHudConfig frm = new FrmHudConfig(null))
+            {
+                TestEnvironment.Call(frm, "FrmHudConfiguration_Load");
+                Dictionary<string, HudStyle> styles = TestEnvironment.Field<Dictionary<string, HudStyle>>(frm, "HoldemStylesCopy");
+                HudStyle def = styles["Default"], t2 = HudStyle.CreateEmptyStyle("T2", GameType.HoldEm), t3 = HudStyle.CreateEmptyStyle("T3", GameType.HoldEm);
+                styles.Add("T2", t2);
+                styles.Add("T3", t3);
+                typeof(FrmHudConfig).GetMethod("ListThemes", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                TestEnvironment.Field<DataGridView>(frm, "dgvStyles").Rows[0].Selected = true;
+                PropertyGrid grid = TestEnvironment.Field<PropertyGrid>(frm, "propertyGridMain");
+                Dictionary<string, object> config = TestEnvironment.Field<Dictionary<string, object>>(frm, "HudConfigurationCopy");
+
+                // Default's Active unticked: one other theme takes its place. The event is raised as .NET's grid raises
+                // it, with the value before the edit (mono's grid gives the new one).
+                grid.SelectedObject = def;
+                def.Active = false;
+                TestEnvironment.Call(frm, "propertyGridMain_PropertyValueChanged", grid, new PropertyValueChangedEventArgs(new ChangedItem("Active"), true));
+                Assert.Single(new List<HudStyle>(styles.Values).FindAll(h => h.Active));
+                Assert.True(styles[(string)config["ActiveStyleHold'Em"]].Active);
+
+                // T2 renamed to T3, a name T3 has: T2 keeps its name, and both themes stay.
+                grid.SelectedObject = t2;
+                t2.Name = "T3";
+                TestEnvironment.Call(frm, "propertyGridMain_PropertyValueChanged", grid, new PropertyValueChangedEventArgs(new ChangedItem("Name"), "T2"));
+                Assert.Equal("T2", t2.Name);
+                Assert.Same(t2, styles["T2"]);
+                Assert.Same(t3, styles["T3"]);
+            }
+        }
+
+        /// <summary>
+        /// The property the configuration's grid reports as changed.
+        /// </summary>
+        class ChangedItem : GridItem
+        {
+            readonly string label;
+            public ChangedItem(string label) { this.label = label; }
+            public override string Label { get { return label; } }
+            public override GridItemCollection GridItems { get { return null; } }
+            public override GridItemType GridItemType { get { return GridItemType.Property; } }
+            public override GridItem Parent { get { return null; } }
+            public override PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public override object Value { get { return null; } }
+            public override bool Select() { return false; }
+        }
+
+        [Fact]
+        public void AMissingHudFileLeavesTheHudStoppedAndItsConfigurationClosed()
+        {
+            TestEnvironment.InstallProgramFiles();
+            using (frmMain main = new frmMain())
+            {
+                Dictionary<string, object> loaded = Hud.HudConfiguration;
+                List<string> messages = new List<string>();
+                try
+                {
+                    // As the Hud constructor leaves it when hud.xml can't be read.
+                    Hud.HudConfiguration = null;
+                    TestEnvironment.Answering(f => { messages.Add(f.Text); f.Close(); }, () =>
+                    {
+                        TestEnvironment.Call(main, "mnuHudStart_Click");
+                        TestEnvironment.Call(main, "mnuConfigureHud_Click");
+                    });
+                    Assert.False(Hud.IsActive);
+                    Assert.Equal(new[] { "Unable to start HUD", "Error loading hud.xml" }, messages);
+                }
+                finally
+                {
+                    Hud.HudConfiguration = loaded;
+                }
+            }
+        }
+
+        [Fact]
         public void AnImportedHandReachesItsTableWindowWithThePlayersStats()
         {
             ImportIntoTable("phtest_hud", "QWidget", "HudTest (6 max) - $0.05/$0.10 - No Limit Hold'em", 1, "HudTest (6 max)",
@@ -123,6 +203,23 @@ namespace PokerHands.Tests
                             names.Add((string)stats.Stats["Player Name"]);
                     names.Sort();
                     Assert.Equal(new[] { "HeroSample", "VillainOne", "VillainTwo" }, names);
+                    // HeroSample won one hand of two, and after the draw he only bet.
+                    PlayerStats hero = new List<PlayerStats>(client.Stats.Values).Find(p => p != null && (string)p.Stats["Player Name"] == "HeroSample");
+                    Assert.Equal(50f, (float)hero.Stats["Win (%)"]);
+                    Assert.Equal(100f, (float)hero.Stats["AFq (ad)"]);
+                });
+        }
+
+        [Fact]
+        public void ABadugiPlayerWhoOnlyRaisedAndBetHasAnAggressionFrequencyOf100()
+        {
+            string history = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ps_badugi.txt"));
+            ImportIntoTable("phtest_hudbadugi", "PokerStarsTableFrameClass", "Sample III - $0.10/$0.20 Badugi Limit - Logged In as HeroSample", 2, "Sample III",
+                main => new ImportPokerStars(main), history.Substring(0, history.IndexOf("PokerStars Game", 1)), client =>
+                {
+                    PlayerStats hero = new List<PlayerStats>(client.Stats.Values).Find(p => p != null && (string)p.Stats["Player Name"] == "HeroSample");
+                    Assert.Equal(100f, (float)hero.Stats["AFq (pd)"]);
+                    Assert.Equal(100f, (float)hero.Stats["AFq"]);
                 });
         }
 

@@ -543,6 +543,7 @@ namespace PokerHands.Tests
             Money(0.65m, hand["pot"]);
             Cards(hand, "flop1 flop2 flop3", "Kc 7d 2s");
             Assert.StartsWith("Hand 5000000001, Started at 30/06/2009 20:15", (string)hand["hand_log"]);
+            Assert.Contains("Table 'Sample Table': $0.05-$0.10 ", (string)hand["hand_log"]);
             Dictionary<string, Dictionary<string, object>> p = Players("", "5000000001");
             Dictionary<string, object> hero = p["HeroSample"];
             Money(0.32m, hero["netwon"]);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Npgsql;
@@ -178,6 +179,37 @@ namespace PokerHands.Tests
             Assert.Contains("<strong>Flop:</strong> ($0.65) K<img src=\"http://www.cards.example/c.png\" />", xhtml);
             Assert.Contains("<strong>Final Pot:</strong> $2.45", xhtml);
             Assert.DoesNotContain("[b]", xhtml);
+        }
+
+        [Fact]
+        public void AHandThatCannotBeReplayedIsToldAndNoWindowOpens()
+        {
+            int handId = Import("ft_holdem_ring.txt", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ft_holdem_ring.txt")), "hands", "10000000001");
+            using (NpgsqlConnection conn = new NpgsqlConnection("Server=127.0.0.1;Port=5432;Userid=" + TestEnvironment.PgUser + ";Password=" + TestEnvironment.PgPassword + ";Database=phtest_replay;Pooling=false"))
+            {
+                conn.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO platforms VALUES (5, 'Other Site'); UPDATE hands SET platform_id=5 WHERE hand_id=@id", conn))
+                {
+                    cmd.Parameters.AddWithValue("id", handId);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            // The hand's row in a Hands grid, double-clicked.
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add("id", "ID");
+            grid.Rows.Add(new object[] { handId });
+            grid.Rows[0].Selected = true;
+            int messages = 0;
+            TestEnvironment.Answering(f => { messages++; f.Close(); }, () =>
+            {
+                // A site the replayer has no playback for, then no open database.
+                TestEnvironment.Call(frm, "dgvHand_DoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+                frmMain.DatabaseConnection.Close();
+                TestEnvironment.Call(frm, "dgvHand_DoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+            });
+            // "Unknown log. Playback cannot start", then "Error retrieving hand information".
+            Assert.Equal(2, messages);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmHandPlayback);
         }
 
         [Fact]
